@@ -1,0 +1,62 @@
+using System;
+using System.Web;
+using System.Text.RegularExpressions;
+
+namespace InformationManagerLogic
+{
+    public class StringUtils
+    {
+        public static int CountWords1(string s)
+        {
+            return Regex.Matches(s, @"[\S]+").Count;
+        }
+
+        public static int CountWords2(string s)
+        {
+            int word_count = 0;
+            // Counts whitespace followed by a letter, digit or punctuation, then adds one for the
+            // first word when the text has more than 2 characters; for example "a b" gives 2.
+            for (int i = 1; i < s.Length; i++)
+            {
+                if (Char.IsWhiteSpace(s[i - 1]))
+                    if (Char.IsLetterOrDigit(s[i]) || Char.IsPunctuation(s[i]))
+                        word_count++;
+            }
+            if (s.Length > 2)
+                word_count++;
+            return word_count;
+
+        }
+
+        
+        public static string RemoveAllSpecialChars(string s)
+        {
+            // Spaces become underscores and German umlauts are spelled out before the regex, so
+            // they are kept as readable letters rather than stripped.
+            s=s.Replace(" ","_");
+            s = s.Replace("ü", "ue");
+            s = s.Replace("ö", "oe");
+            s = s.Replace("ä", "ae");
+            s = s.Replace("ß", "ss");
+            
+            // For example "Über Uns!" becomes "Ueber_Uns"; since only lowercase ü, ö and ä are
+            // replaced, Ü is removed and gives "ber_Uns".
+            s= Regex.Replace(s, @"[^0-9a-zA-Z_.]+", ""); //removes everything except 0-9, A-Z, a-z, _ and .
+            return s;
+        }
+
+        public static bool HasSpecialChars(string s)
+        {
+            string sTemp = s;
+            string s2 = RemoveAllSpecialChars(s);
+            // True when cleanup would change the string, spaces included.
+            if (sTemp == s2)
+            {
+                return false;
+            }
+            else { return true; }
+        }
+
+
+    }
+}
