@@ -663,6 +663,7 @@ namespace FTP.Logic
                 upldPrg.totalProgress = totalProgress;
                 upldPrg.filename = filename;
                 upldPrg.text = text;
+                upldPrg.ThreadID = Thread.CurrentThread.ManagedThreadId;
                 NotifyUploadProgress(upldPrg);
             }
         }

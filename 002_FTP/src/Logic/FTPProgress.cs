@@ -1,4 +1,4 @@
-namespace InformationManagerLogic.FTP
+namespace FTP.Logic
 {
     /// <summary>
     /// Status-Reporting
@@ -18,6 +18,23 @@ namespace InformationManagerLogic.FTP
         public string shortfilename{ get; set; }
 
         public string text { get; set; }
+
+        public int FileProgress { get { return fileProgress; } set { fileProgress = value; } }
+
+        public int TotalProgress { get { return totalProgress; } set { totalProgress = value; } }
+
+        /// <summary>
+        /// Managed id of the thread that sent the report.
+        /// </summary>
+        public int ThreadID { get; set; }
+
+        /// <summary>
+        /// FTP reuses one instance for all reports, so a receiver that keeps a report keeps a copy.
+        /// </summary>
+        public UploadProgress Clone()
+        {
+            return (UploadProgress)MemberwiseClone();
+        }
     }
 
     public class DeleteProgress
@@ -27,11 +44,20 @@ namespace InformationManagerLogic.FTP
         public int totalProgress { get; set; }
 
         public string filename { get; set; }
+
+        public int FileProgress { get { return fileProgress; } set { fileProgress = value; } }
+
+        public int TotalProgress { get { return totalProgress; } set { totalProgress = value; } }
     }
 
     public class NotUploaded
     {
         public string filename { get; set; }
+
+        public override string ToString()
+        {
+            return filename;
+        }
     }
 
     /// <summary>
