@@ -55,6 +55,12 @@ namespace LanleBex.Dialogs
             this.Close();
         }
 
+        private void buttonContact_Click(object sender, EventArgs e)
+        {
+            if (_action != null)
+                _action.Execute();
+        }
+
         private void buttonCopyErrorMessage_Click(object sender, EventArgs e)
         {
             // Clipboard.SetText must run on the STA UI thread and throws on null or empty text.
@@ -99,7 +105,7 @@ namespace LanleBex.Dialogs
             this.buttonOK = new System.Windows.Forms.Button();
             this.buttonCopyErrorMessage = new System.Windows.Forms.Button();
             this.buttonContact = new System.Windows.Forms.Button();
-            this.growLabel1 = new LanleBex.Dialogs.GrowLabel();
+            this.growLabel1 = new LanleBex.GrowLabel();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
             this.SuspendLayout();
             // 
@@ -148,6 +154,7 @@ namespace LanleBex.Dialogs
             resources.ApplyResources(this.buttonContact, "buttonContact");
             this.buttonContact.Name = "buttonContact";
             this.buttonContact.UseVisualStyleBackColor = true;
+            this.buttonContact.Click += new System.EventHandler(this.buttonContact_Click);
             // 
             // growLabel1
             // 

@@ -132,6 +132,13 @@ namespace LanleBex.FileControls
             }
         }
 
+        private void timerRefresh_Tick(object sender, EventArgs e)
+        {
+            // The file may appear or vanish without the text changing, so the path is checked
+            // again on every tick while the timer runs.
+            CheckFilePath();
+        }
+
         private void buttonSearch_Click(object sender, EventArgs e)
         {
       
@@ -151,6 +158,7 @@ namespace LanleBex.FileControls
         /// </summary>
         private void InitializeComponent()
         {
+            components = new System.ComponentModel.Container();
             ComponentResourceManager resources = new ComponentResourceManager(typeof(FilePathControl));
             labelPath = new Label();
             edtPath = new TextBox();
@@ -159,6 +167,7 @@ namespace LanleBex.FileControls
             pictureBoxFAIL = new PictureBox();
             openFileDialog = new OpenFileDialog();
             linkMessageLabel = new LinkLabel();
+            timerRefresh = new System.Windows.Forms.Timer(components);
             ((System.ComponentModel.ISupportInitialize)(pictureBoxOK)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(pictureBoxFAIL)).BeginInit();
             SuspendLayout();
@@ -204,6 +213,11 @@ namespace LanleBex.FileControls
             linkMessageLabel.Name = "linkMessageLabel";
             linkMessageLabel.LinkClicked += new LinkLabelLinkClickedEventHandler(linkMessageLabel_LinkClicked);
             // 
+            // timerRefresh
+            // 
+            timerRefresh.Interval = 1000;
+            timerRefresh.Tick += new System.EventHandler(timerRefresh_Tick);
+            // 
             // FilePathControl
             // 
             resources.ApplyResources(this, "$this");
@@ -237,6 +251,7 @@ namespace LanleBex.FileControls
         private System.Windows.Forms.LinkLabel linkMessageLabel;
         private Label labelPath;
         private TextBox edtPath;
+        public System.Windows.Forms.Timer timerRefresh;
         #endregion 
         /// <summary> 
         /// Clean up any resources being used.

@@ -1,8 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using mshtml;
-using CalroTro.Web;
 
 namespace LanleBex.Web.HtmlEditor {
     public partial class HtmlEditorControl : UserControl {
@@ -38,9 +36,9 @@ namespace LanleBex.Web.HtmlEditor {
         private void Init(string content) {
             String _content = content;
             this.webBrowser.Document.Body.InnerHtml = _content;
-            // Design mode is set by reflection on the COM document object and makes the whole page
+            // Design mode is set on the COM document object (bound at runtime) and makes the whole page
             // editable.
-            this.webBrowser.Document.DomDocument.GetType().GetProperty("designMode").SetValue(this.webBrowser.Document.DomDocument, "On", null);
+            this.GetDomDocument().designMode = "On";
             this.webBrowser.IsWebBrowserContextMenuEnabled = false;
             webBrowser.Focus();
         }
@@ -167,17 +165,17 @@ namespace LanleBex.Web.HtmlEditor {
         private void buttonFontColor_Click(object sender, EventArgs e) {
             ColorDialog dlg = new ColorDialog();
             if (dlg.ShowDialog() == DialogResult.OK) {
-                ColorRGB rgb = new ColorRGB();
                 String color = Logic.Web.HtmlColors.FromColor(dlg.Color);
                 webBrowser.Document.ExecCommand("ForeColor", false, color);
             }
         }
 
         /// <summary>
-        /// The cast exposes queryCommandValue, which HtmlDocument does not offer.
+        /// The MSHTML document, bound at runtime; it offers queryCommandValue and designMode, which
+        /// HtmlDocument does not.
         /// </summary>
-        private IHTMLDocument2 GetDomDocument() {
-            return (IHTMLDocument2)this.webBrowser.Document.DomDocument;
+        private dynamic GetDomDocument() {
+            return this.webBrowser.Document.DomDocument;
         }
         #endregion
 
