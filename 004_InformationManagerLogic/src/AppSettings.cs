@@ -6,7 +6,7 @@ namespace InformationManagerLogic
 {
     public class AppSettings
     {
-        private const string APP_NAME = "DA-HelpCreator";
+        private const string APP_NAME = "CaldeRa";
         private static bool _autoUpdate = true;
         private const string SETTINGS_FILENAME = "settings.xml";
         private const string XML_ROOT = "xml";

@@ -11,7 +11,7 @@ using System.Threading;
 
 namespace InformationManagerLogic
 {
-    public class FTPUpload2 : BaseBackgroundTask
+    public class FTPUpload : BaseBackgroundTask
     {
         private ProjectData _data;
         private string _exportFolder;
@@ -34,7 +34,7 @@ namespace InformationManagerLogic
             set { _onlyUploadSelectedFiles = value; }
         }
 
-        public FTPUpload2(bool reportProgress, bool supportsCancellation, ProjectData data)
+        public FTPUpload(bool reportProgress, bool supportsCancellation, ProjectData data)
             : base(reportProgress, supportsCancellation)
         {
             _data = data;
@@ -43,7 +43,7 @@ namespace InformationManagerLogic
                 _ftpSettings.Directories, _ftpSettings.SSLTLSEncryption, _ftpSettings.AutoDelete);
         }
 
-        public FTPUpload2(bool reportProgress, bool supportsCancellation, ProjectData data, List<string> listFiles)
+        public FTPUpload(bool reportProgress, bool supportsCancellation, ProjectData data, List<string> listFiles)
             : base(reportProgress, supportsCancellation)
         {
             _data = data;

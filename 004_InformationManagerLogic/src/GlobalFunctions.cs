@@ -25,7 +25,7 @@ namespace InformationManagerLogic
         public static string GetApplicationPath()
         {
             // CodeBase is a file URI; Uri.LocalPath turns it into a normal file system path.
-            return new Uri(Path.GetDirectoryName(Assembly.GetExecutingAssembly().CodeBase)).LocalPath;
+            return Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().CodeBase).LocalPath);
         }
 
         // returns the path for app-data (for logging, reports, ...)
@@ -34,6 +34,15 @@ namespace InformationManagerLogic
             string path = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
             path = Path.Combine(path, "AlleNo");
             // The folder is created on first use, so callers can write into it right away.
+            if (!Directory.Exists(path)) { Directory.CreateDirectory(path); }
+            return path;
+        }
+
+        // returns the per-user settings folder of the application (settings, recent projects, registration)
+        public static string GetAppDataPath(string appName)
+        {
+            string path = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
+            path = Path.Combine(path, appName);
             if (!Directory.Exists(path)) { Directory.CreateDirectory(path); }
             return path;
         }
@@ -68,7 +77,7 @@ namespace InformationManagerLogic
             Regex rgx = new Regex(@"((http|https):\/\/)([-a-zA-Z0-9.]{2,256}\.[a-z]{2,4})\b(?:\/[-a-zA-Z0-9@:%_\+.~#?&//=]*)?", RegexOptions.IgnoreCase | RegexOptions.Compiled);
 
             // The pattern has no anchors, so any string that contains a URL-like part passes.
-            return rgx.IsMatch(url);
+            return url != null && rgx.IsMatch(url);
         }
 
         public static bool IsDesignMode()

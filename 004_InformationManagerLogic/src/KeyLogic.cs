@@ -20,7 +20,7 @@ namespace InformationManagerLogic
         /// </summary>
         private KeyLogic()
         {
-            _fileName = Path.Combine(GlobalFunctions.GetAppDataPath("DA-HelpCreator"), REGFILENAME);
+            _fileName = Path.Combine(GlobalFunctions.GetAppDataPath("CaldeRa"), REGFILENAME);
         }
 
         /// <summary>

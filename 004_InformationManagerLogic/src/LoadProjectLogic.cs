@@ -7,9 +7,6 @@ using DALogic;
 using System.IO;
 using InformationManagerLogic.FileOperations;
 using InformationManagerLogic.Model;
-using InformationManagerLogic.SpiderLogic;
-using InformationManagerLogic.Util;
-using InformationManagerLogic.Model.Consts;
 
 
 namespace InformationManagerLogic

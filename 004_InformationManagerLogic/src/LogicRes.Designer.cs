@@ -102,7 +102,7 @@ namespace InformationManagerLogic {
         }
         
         /// <summary>
-        ///   Sucht eine lokalisierte Zeichenfolge, die All files (*.*)|*.* ähnelt.
+        ///   Sucht eine lokalisierte Zeichenfolge, die All files ähnelt.
         /// </summary>
         internal static string Consts_AllFiles {
             get {

@@ -7,10 +7,9 @@ using System.IO;
 using MarkdownDeep;
 using System.Text.RegularExpressions;
 using InformationManagerLogic.Model;
-using InformationManagerLogic.Model.Consts;
+using static InformationManagerLogic.Model.Consts;
 using InformationManagerLogic.Model.Template;
 using InformationManagerLogic.Export.Macro;
-using DALogic.Network;
 
 namespace InformationManagerLogic
 {

@@ -268,9 +268,10 @@ namespace InformationManagerLogic
 
         /// <summary>
         /// Each call empties the shared if_temp folder first, so only the newest preview remains. A
-        /// GUID subfolder keeps its name unique.
+        /// GUID subfolder keeps its name unique. Text of the HTML editor (OnlineEditor) is not
+        /// converted from Markdown.
         /// </summary>
-        public String GeneratePreview(String content)
+        public String GeneratePreview(String content, NodeSettings.EditorType editorType)
         {
             String p = FileSystem.GetTempFolder();
 
@@ -319,7 +320,8 @@ namespace InformationManagerLogic
             markdown.SafeMode = false;
             markdown.MarkdownInHtml = true;
 
-            content = markdown.Transform(content);
+            if (editorType != NodeSettings.EditorType.OnlineEditor)
+                content = markdown.Transform(content);
 
             word = new StringBuilder(content);
             _macroProcessor.Process(ref word, _projectData.SelectedNode, false);
@@ -407,7 +409,7 @@ namespace InformationManagerLogic
 
         public String LoadTemplateCSS(String name)
         {
-            return FileSystem.LoadTextFile(Path.Combine(Path.Combine(Path.Combine(Path.Combine(FileSystem.GetApplicationPath(), "html_template"), name), "files"), "additional.css"));
+            return FileSystem.LoadTextFile(Path.Combine(Path.Combine(Path.Combine(FileSystem.GetApplicationPath(), "html_template"), name), "additional.css"));
         }
 
         public void HandleOpenFile()

@@ -117,7 +117,7 @@ namespace InformationManagerLogic
 
         private string GetFileName()
         {
-            return Path.Combine(GlobalFunctions.GetAppDataPath("DA-HelpCreator"), FILENAME);
+            return Path.Combine(GlobalFunctions.GetAppDataPath("CaldeRa"), FILENAME);
         }
 
         public static RecentlyUsedProjects GetInstance()

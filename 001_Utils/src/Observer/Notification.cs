@@ -10,7 +10,9 @@ namespace Utils.Observer
 		public enum Type
 		{
 			NONE, SELECTIONCHANGED, FILE_SYNC, REFRESH, RENAME_NODE, NEW_PROJECT, OPEN_PROJECT,SAVE_PROJECT,UNSELECTNODE,
-		WORDCOUNT,SORT
+		WORDCOUNT,SORT,
+		ProjectUpdateStatus, ProjectChanged, RefeshProjectView, SaveProject, NodeLoaded, NoneSelected, RenameOnDisk,
+		NodeMoved, NodeSelected, UpdateRichText, PageViewChanged, FILE_CHANGE
 		}; 
 		private object _changedObject;
 		private Type _notificationType;
@@ -29,6 +31,11 @@ namespace Utils.Observer
 		public Notification(Type type, object obj)
 		{
 			_changedObject = obj;
+			_notificationType = type;
+		}
+		public Notification(Type type)
+		{
+			_changedObject = null;
 			_notificationType = type;
 		}
 		/// <summary>

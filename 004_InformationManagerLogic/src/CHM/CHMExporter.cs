@@ -113,7 +113,7 @@ namespace InformationManagerLogic.CHM
 			// Format project data
 			_projectFileString = _projectFileString.Replace("<!--outputfile-->", _exportData.ExportFileName);
 			// Language tools
-			LanguageTools languageTools = new LanguageTools();
+			DALogic.Language.LanguageTools languageTools = new DALogic.Language.LanguageTools();
 			string language = "";
 			try
 			{
@@ -191,7 +191,7 @@ namespace InformationManagerLogic.CHM
 		private void CreateTempFolder()
 		{
 			//delete directory first
-			string exportPath =  Path.Combine(FileSystem.GetTempDirectory(), "im_chm_export");
+			string exportPath =  Path.Combine(FileOperations.FileSystem.GetTempFolder(), "im_chm_export");
 			_exportPath = exportPath;
 			// If the old folder can't be deleted it is reused, and files left from an earlier
 			// export may still be there.
@@ -199,7 +199,7 @@ namespace InformationManagerLogic.CHM
 			{
 				try
 				{
-					FileSystem.DeleteDirectory(exportPath);
+					FileOperations.FileSystem.DeleteDirectory(exportPath);
 				}
 				catch { }
 			
@@ -236,6 +236,12 @@ namespace InformationManagerLogic.CHM
 		{
 			string indexFile = "";
 
+			// A draft page is not exported, so it and its children get no index entries.
+			if (node.NodeSettings.IsDraft())
+			{
+				return indexFile;
+			}
+
 			// Keywords split on commas or semicolons, and each one gets its own index entry for
 			// this page. The label is always added too, so a page with no keywords still shows in
 			// the index.
@@ -249,9 +255,12 @@ namespace InformationManagerLogic.CHM
 				}
 			}
 
-			indexFile += CreateNodeHtml(node, node.Label);
+			// The root has no label, and an entry without a name breaks the compiled index.
+			if (node.Label != "")
+			{
+				indexFile += CreateNodeHtml(node, node.Label);
+			}
 
-			// Drafts are not skipped here, unlike in the table of contents.
 			foreach (DirectoryNode nodeChild in node.Children)
 			{
 				indexFile += CreateIndexFile(nodeChild);

@@ -43,9 +43,8 @@ namespace InformationManagerLogic.CHM
                 TextFiles.OpenAppTextFile(@"res\chm\" + file2);
 
             content = content.Replace("<!-- content -->", content1);
-            // This uses the "breadcrump" spelling, so a template with a differently spelled marker
-            // keeps it unreplaced.
-            content = content.Replace("<!--breadcrump-->", content2);
+            // The sample breadcrumb takes the place of the breadcrumb macro's tag.
+            content = content.Replace("<!--breadcrumb-->", content2);
             // An empty root path keeps the resource links relative to the preview folder.
             content = content.Replace("<!-- ROOTPATH -->", "");
             content = content.Replace("<!--description-->", "");

@@ -20,7 +20,7 @@ namespace InformationManagerLogic.CHM
                 return GetTemplate();
             }
 
-            string res = TextFiles.LoadTextFile(file);
+            string res = FileOperations.FileSystem.LoadTextFile(file);
             if (res == "")
             {
                 return GetDefaultTemplate();

@@ -3,7 +3,6 @@ using InformationManagerLogic.Model;
 using System.IO;
 using InformationManagerLogic;
 using InformationManagerLogic.FileOperations;
-using DALogic.Web;
 using Logging;
 using System.Text;
 using System.Text.RegularExpressions;
@@ -22,7 +21,7 @@ namespace InformationManagerLogic.Export
             string fullPath = Path.GetFullPath(path);
             _exportPath = fullPath;
 
-            if (WebStringUtils.IsUrlValid(_project.GeneralSettings.UrlProject))
+            if (GlobalFunctions.IsUrlValid(_project.GeneralSettings.UrlProject))
             {
                 _projecturl = _project.GeneralSettings.UrlProject;
                 // Drops one trailing slash so that joining "/" plus the node path never doubles
@@ -55,7 +54,7 @@ namespace InformationManagerLogic.Export
 
             // Checks the trimmed _projecturl, which stays empty when the configured URL was
             // invalid, so no sitemap is built then.
-            bool sitemapPossible = WebStringUtils.IsUrlValid(_projecturl);
+            bool sitemapPossible = GlobalFunctions.IsUrlValid(_projecturl);
 
             // xmlStringBuilder is created only here, and its being null is how AddSitemapElement
             // knows to skip.

@@ -41,7 +41,7 @@ namespace InformationManagerLogic.FileOperations
 
         public static string GetApplicationPath()
         {
-            return new Uri(Path.GetDirectoryName(Assembly.GetExecutingAssembly().CodeBase)).LocalPath;
+            return Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().CodeBase).LocalPath);
         }
 
         /// <summary>

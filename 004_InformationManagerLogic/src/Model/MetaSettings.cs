@@ -509,6 +509,16 @@ namespace InformationManagerLogic.Model
         }
 
         /// <summary>
+        /// Help-ID der Seite (CHM)
+        /// </summary>
+        public string HelpId { get; set; } = "";
+
+        /// <summary>
+        /// Seite als Verzeichnis im CHM-Inhaltsverzeichnis
+        /// </summary>
+        public bool ChmDirectory { get; set; }
+
+        /// <summary>
         /// Dirty
         /// </summary>
         public bool Dirty

@@ -10,6 +10,12 @@ namespace InformationManagerLogic.Model
     public class NodeSettings
     {
         /// <summary>
+        /// Kind of page editor (the controls call themselves Markdown and OnlineEditor, the
+        /// project's standard editor is AvalonEdit or CKEditor)
+        /// </summary>
+        public enum EditorType { NULL, Markdown, OnlineEditor, AvalonEdit, CKEditor }
+
+        /// <summary>
         /// Node
         /// </summary>
         private DirectoryNode _node;

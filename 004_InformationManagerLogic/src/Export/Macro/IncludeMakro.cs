@@ -31,8 +31,8 @@ namespace InformationManagerLogic.Export.Macro
             {
                 //Replace Only String
                 string filename = m.Groups["FILENAME"].ToString();
-                // Uses the global project path, not the one of the exporter.
-                string path = Path.Combine(ProjectLogic.Instance.ProjectData.ProjectPath, ExportHelper.GetNodePath(node));
+                // The file lies in the page's own folder on disk.
+                string path = TreeHelper.GetFullPathForNode(node);
                 path = Path.Combine(path,filename);
                 if (File.Exists(path))
                 {
