@@ -10,10 +10,15 @@ namespace InformationManagerLogic
     public class TreeHelper
     {
         /// <summary>
-        /// Folder of the node: the project folder joined with the node's relative path.
+        /// Folder of the node: the project folder joined with the node's relative path; null for
+        /// no node (a tree node whose page is gone).
         /// </summary>
         public static string GetFullPathForNode(DirectoryNode node)
         {
+            if (node == null)
+            {
+                return null;
+            }
             return Path.Combine(ProjectLogic.Instance.ProjectData.ProjectPath, node.Path);
         }
 
@@ -64,7 +69,8 @@ namespace InformationManagerLogic
 
             foreach (FileNode file in files)
             {
-                if (file.Label != ModelConsts.INDEX_FILE && file.Label != NodeSettings.FILENAME)
+                if (file.Label != ModelConsts.INDEX_FILE && file.Label != NodeSettings.FILENAME
+                    && Path.GetExtension(file.Label) != Consts.PROJECT_FILE_EXT)
                 {
                     result.Add(file);
                 }
