@@ -94,6 +94,75 @@ namespace InformationManagerLogic
         {
             return "![" + alternateText + "](" + img + " \"" + title + "\")";
         }
+
+        /// <summary>
+        /// Erstellt eine Grafik mit Bildunterschrift. Markdown kennt keine Bildunterschrift, daher
+        /// wird mit einer Bildunterschrift das HTML einer figure erzeugt (GenerateImageHTML).
+        /// </summary>
+        /// <param name="caption">Bildunterschrift, leer für keine</param>
+        public string GenerateImage(string img, string alternateText, string title, string caption)
+        {
+            if (String.IsNullOrWhiteSpace(caption))
+            {
+                return GenerateImage(img, alternateText, title);
+            }
+            return GenerateImageHTML(img, alternateText, title, caption);
+        }
+
+        /// <summary>
+        /// Erstellt das HTML einer Grafik. Mit Bildunterschrift steht die Grafik in
+        /// &lt;figure role="group"&gt; mit &lt;figcaption&gt;.
+        /// </summary>
+        public string GenerateImageHTML(string src, string alternateText, string title, string caption)
+        {
+            string result = "<img src=\"" + src + "\" alt=\"" + alternateText + "\"";
+            if (!String.IsNullOrEmpty(title))
+            {
+                result += " title=\"" + title + "\"";
+            }
+            result += ">";
+            if (!String.IsNullOrWhiteSpace(caption))
+            {
+                result = "<figure role=\"group\">" + result + "<figcaption>" + caption + "</figcaption></figure>";
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// Erstellt eine Abkürzung mit ihrer Langform als title.
+        /// </summary>
+        public string GenerateAbbreviation(string abbreviation, string fullText)
+        {
+            return "<abbr title=\"" + fullText + "\">" + abbreviation + "</abbr>";
+        }
+
+        /// <summary>
+        /// Gibt das schließende Zeichen zu einem gerade getippten öffnenden Zeichen zurück, also
+        /// ")" zu "(", "]" zu "[", "}" zu "{" und '"' zu '"'. Folgt dem Cursor ein Zeichen, das
+        /// kein Leerraum ist, wird nichts ergänzt (null).
+        /// </summary>
+        /// <param name="typed">getipptes Zeichen</param>
+        /// <param name="next">Zeichen hinter dem Cursor, null am Textende</param>
+        public string GetClosingLetter(string typed, string next)
+        {
+            if (next != null && !String.IsNullOrWhiteSpace(next))
+            {
+                return null;
+            }
+            switch (typed)
+            {
+                case "(":
+                    return ")";
+                case "[":
+                    return "]";
+                case "{":
+                    return "}";
+                case "\"":
+                    return "\"";
+                default:
+                    return null;
+            }
+        }
         
     }
 }

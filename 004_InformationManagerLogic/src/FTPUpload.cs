@@ -257,7 +257,7 @@ namespace InformationManagerLogic
 
         }
 
-        private void deleteProjectInUserDir()
+        public void deleteProjectInUserDir()
         {
             ReportProgress(0, LogicRes.FTPUpload_DeletingTempFiles);
             try

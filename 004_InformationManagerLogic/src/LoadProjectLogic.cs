@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 using System.Xml;
@@ -47,6 +48,10 @@ namespace InformationManagerLogic
             if (_doc.SelectSingleNode("/xml/content/CHMExport") != null)
             {
                 LoadCHMData(data);
+            }
+            if (_doc.SelectSingleNode("/xml/content/htmldocument") != null)
+            {
+                LoadHtmlDocument(data);
             }
 
             // The tree root is required. A missing DirectoryNode, or a node without Path, Expanded
@@ -205,6 +210,24 @@ namespace InformationManagerLogic
             data.ChmExportData.ButtonPrint = XmlHelper.GetNode(_doc, "/xml/content/CHMExport/ButtonPrint", false);
             data.ChmExportData.AddRoot = XmlHelper.GetNode(_doc, "/xml/content/CHMExport/AddRoot", true);
             data.ChmExportData.ThemeName = XmlHelper.GetNode(_doc, "/xml/content/CHMExport/ThemeName", "");
+            data.ChmExportData.StartPage = GetNode(_doc, "/xml/content/CHMExport/StartPage", "");
+        }
+
+        private void LoadHtmlDocument(ProjectData data)
+        {
+            DADocuments.HTMLDocument document = data.HTMLDocument;
+            document.BorderTop = Convert.ToDouble(GetNode(_doc, "/xml/content/htmldocument/BorderTop", "200"), CultureInfo.InvariantCulture);
+            document.BorderBottom = Convert.ToDouble(GetNode(_doc, "/xml/content/htmldocument/BorderBottom", "200"), CultureInfo.InvariantCulture);
+            document.BorderLeft = Convert.ToDouble(GetNode(_doc, "/xml/content/htmldocument/BorderLeft", "250"), CultureInfo.InvariantCulture);
+            document.BorderRight = Convert.ToDouble(GetNode(_doc, "/xml/content/htmldocument/BorderRight", "200"), CultureInfo.InvariantCulture);
+            document.DocInfos = GetNode("/xml/content/htmldocument/DocInfos", true);
+            document.Header = GetNode(_doc, "/xml/content/htmldocument/Header", "");
+            document.Footer = GetNode(_doc, "/xml/content/htmldocument/Footer", "");
+            DADocuments.LeftBorderOptions leftBorder;
+            if (Enum.TryParse(GetNode(_doc, "/xml/content/htmldocument/LeftBorderOptions", ""), out leftBorder))
+            {
+                document.LeftBorderOptions = leftBorder;
+            }
         }
 
         private void LoadGeneralSettings(ProjectData data)
@@ -219,6 +242,15 @@ namespace InformationManagerLogic
             data.GeneralSettings.Sitemap = sitemap;
             bool imagesitemap = GetNode("/xml/content/generalsettings/imagesitemap", false);
             data.GeneralSettings.ImageSitemap = imagesitemap;
+            data.GeneralSettings.WebPImage = GetNode("/xml/content/generalsettings/webpimage", false);
+            data.GeneralSettings.AddHtmlSearch = GetNode("/xml/content/generalsettings/addhtmlsearch", false);
+            data.GeneralSettings.AutoSave = GetNode("/xml/content/generalsettings/autosave", false);
+            NodeSettings.EditorType editorType;
+            // A missing or unknown name keeps the default editor.
+            if (Enum.TryParse(GetNode(_doc, "/xml/content/generalsettings/standardeditor", ""), out editorType))
+            {
+                data.StandardEditorType = editorType;
+            }
         }
 
         /// <summary>

@@ -118,7 +118,7 @@ namespace InformationManagerLogic
 
             _watcher.IncludeSubdirectories = true;
             _watcher.Path = _projectData.ProjectPath;
-            _watcher.NotifyFilter = NotifyFilters.FileName | NotifyFilters.DirectoryName | NotifyFilters.LastWrite | NotifyFilters.LastAccess;
+            _watcher.NotifyFilter = NotifyFilters.FileName | NotifyFilters.DirectoryName | NotifyFilters.LastWrite;
             // Every change, create and delete event is reported as RenameOnDisk, so observers
             // treat any disk change the same way. These handlers run on a watcher thread.
             _watcher.Changed += new FileSystemEventHandler(OnChanged);

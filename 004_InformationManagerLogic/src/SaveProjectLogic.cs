@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.IO;
 using System.Text;
 using System.Xml;
@@ -31,6 +32,7 @@ namespace InformationManagerLogic
             SaveMetatagSettings(content, data);
             SaveHelpExplorerData(content, data);
             SaveCHMData(content, data);
+            SaveHtmlDocument(content, data);
 
             XmlElement tree = _doc.CreateElement("treeContent");
             content.AppendChild(tree);
@@ -67,6 +69,10 @@ namespace InformationManagerLogic
             XmlHelper.AddElement(_doc, settings, "OptimizeFileNames", data.GeneralSettings.OptimizeFileNames);
             XmlHelper.AddElement(_doc, settings, "sitemap", data.GeneralSettings.Sitemap);
             XmlHelper.AddElement(_doc, settings, "imagesitemap", data.GeneralSettings.ImageSitemap);
+            XmlHelper.AddElement(_doc, settings, "webpimage", data.GeneralSettings.WebPImage);
+            XmlHelper.AddElement(_doc, settings, "addhtmlsearch", data.GeneralSettings.AddHtmlSearch);
+            XmlHelper.AddElement(_doc, settings, "autosave", data.GeneralSettings.AutoSave);
+            XmlHelper.AddElement(_doc, settings, "standardeditor", data.StandardEditorType.ToString());
         }
 
         private void SaveDesign(XmlElement content, ProjectData data)
@@ -156,6 +162,23 @@ namespace InformationManagerLogic
             XmlHelper.AddElement(_doc, settings, "ButtonOptions", chm.ButtonOptions);
             XmlHelper.AddElement(_doc, settings, "ButtonPrint", chm.ButtonPrint);
             XmlHelper.AddElement(_doc, settings, "AddRoot", chm.AddRoot);
+            XmlHelper.AddElement(_doc, settings, "StartPage", chm.StartPage);
+        }
+
+        private void SaveHtmlDocument(XmlElement content, ProjectData data)
+        {
+            DADocuments.HTMLDocument document = data.HTMLDocument;
+            XmlElement settings = _doc.CreateElement("htmldocument");
+            content.AppendChild(settings);
+            // The margins are written in the invariant culture so they read back on any machine.
+            XmlHelper.AddElement(_doc, settings, "BorderTop", document.BorderTop.ToString(CultureInfo.InvariantCulture));
+            XmlHelper.AddElement(_doc, settings, "BorderBottom", document.BorderBottom.ToString(CultureInfo.InvariantCulture));
+            XmlHelper.AddElement(_doc, settings, "BorderLeft", document.BorderLeft.ToString(CultureInfo.InvariantCulture));
+            XmlHelper.AddElement(_doc, settings, "BorderRight", document.BorderRight.ToString(CultureInfo.InvariantCulture));
+            XmlHelper.AddElement(_doc, settings, "DocInfos", document.DocInfos);
+            XmlHelper.AddElement(_doc, settings, "Header", document.Header);
+            XmlHelper.AddElement(_doc, settings, "Footer", document.Footer);
+            XmlHelper.AddElement(_doc, settings, "LeftBorderOptions", document.LeftBorderOptions.ToString());
         }
 
         /// <summary>

@@ -1,5 +1,6 @@
 using DALogic.AutoFillTags;
-using DALogic.FileLogic;
+using InformationManagerLogic.FileOperations;
+using ICSharpCode.AvalonEdit;
 using ICSharpCode.AvalonEdit.CodeCompletion;
 using ICSharpCode.AvalonEdit.Document;
 using InformationManagerLogic;
@@ -471,7 +472,7 @@ namespace InformationManagerWin
                         // in the project and keep their own names.
                         if (!isOtherFile)
                         {
-                            if (DALogic.StringUtils.HasSpecialChars(Path.GetFileName(file)) && ProjectLogic.Instance.ProjectData.GeneralSettings.OptimizeFileNames)
+                            if (StringUtils.HasSpecialChars(Path.GetFileName(file)) && ProjectLogic.Instance.ProjectData.GeneralSettings.OptimizeFileNames)
                             {
                                 fileName = OptimizeFileNameLogic.OptimizeFileNameAndAdd(file, _logic);
                             }

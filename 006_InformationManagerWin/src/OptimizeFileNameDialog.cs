@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.IO;
-using DALogic;
+using InformationManagerLogic;
 
 namespace InformationManagerWin
 {

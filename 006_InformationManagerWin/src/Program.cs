@@ -6,6 +6,7 @@ using ExceptionHandling;
 using ExceptionHandling.Sending;
 using System.Globalization;
 using System.Threading;
+using LanleBex.Dialogs;
 
 namespace InformationManagerWin
 {

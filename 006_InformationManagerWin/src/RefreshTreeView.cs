@@ -24,7 +24,7 @@ namespace InformationManagerWin
                 // Stale nodes are pruned before the merge, so the merge only has to add nodes.
                 RemoveNonExisting(rootElement.Nodes);
                 Refresh(rootElement.Nodes, nodes.Children);
-                string tagOfSelectedNode = ProjectLogic.Instance.ProjectData.SelectedNode;
+                string tagOfSelectedNode = ProjectLogic.Instance.ProjectData.SelectedNode?.Id;
             }
             TreeViewLogic.ConfigureNodes(tree.Nodes, contextMenuTree);
             // Assumes the tree already has a root node. An empty tree would throw here.

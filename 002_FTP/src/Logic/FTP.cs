@@ -1152,9 +1152,8 @@ namespace FTP.Logic
         /// </summary>
         private void calculationsForTotalProgress()
         {
-            // Throws if either list is null; UploadFilesFromList only checks _listFiles before
-            // calling this.
-            int count = _listFiles.Count + _listDelFiles.Count;
+            // The delete list is null when only a list of files is uploaded.
+            int count = _listFiles.Count + (_listDelFiles != null ? _listDelFiles.Count : 0);
 
             if (count > 0)
             {

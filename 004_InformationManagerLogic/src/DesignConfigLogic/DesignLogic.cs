@@ -23,6 +23,13 @@ namespace InformationManagerLogic.DesignConfigLogic
             ReadTemplates();
 
             _selectedTemplate = _templates[0];
+
+            // The navigation macros a template's tree navigation slot can take; the plain tree
+            // is the default.
+            _navMacro.Add(new TreeNavigationMacro());
+            _navMacro.Add(new DirectoryTreeNavMacro());
+            _navMacro.Add(new ExpandedTreeNavMacro());
+            _selectedNavMacro = _navMacro[0];
         }
 
         public List<TemplateData> Templates

@@ -169,6 +169,24 @@ namespace InformationManagerLogic.FileOperations
         }
 
         /// <summary>
+        /// Audio files an HTML5 audio or source element can play, by extension in any case.
+        /// </summary>
+        public static bool IsAudio(string fileName)
+        {
+            string ext = Path.GetExtension(fileName).ToLowerInvariant();
+            return ext == ".mp3" || ext == ".wav" || ext == ".ogg" || ext == ".oga" || ext == ".m4a" || ext == ".aac" || ext == ".flac" || ext == ".weba";
+        }
+
+        /// <summary>
+        /// Video files an HTML5 video or source element can play, by extension in any case.
+        /// </summary>
+        public static bool IsVideo(string fileName)
+        {
+            string ext = Path.GetExtension(fileName).ToLowerInvariant();
+            return ext == ".mp4" || ext == ".webm" || ext == ".ogv" || ext == ".m4v" || ext == ".mov";
+        }
+
+        /// <summary>
         /// Numbering starts at 2, because i is increased before its first use; e.g. Docs becomes
         /// Docs2.
         /// </summary>

@@ -8,6 +8,11 @@ namespace InformationManagerLogic.Model
     public class CHMExportData
     {
         /// <summary>
+        /// Startseite im Help-Viewer (Link auf eine Seite des Projekts, leer = erste Seite)
+        /// </summary>
+        public string StartPage { get; set; } = "";
+
+        /// <summary>
         /// Title in Help-Viewer
         /// </summary>
         public string Title

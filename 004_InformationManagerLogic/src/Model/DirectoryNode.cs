@@ -91,6 +91,14 @@ namespace InformationManagerLogic.Model
         public string Path { get; set; }
 
         /// <summary>
+        /// Name of the file that holds the node's page
+        /// </summary>
+        public string GetSaveFileName()
+        {
+            return Consts.MD_FILE;
+        }
+
+        /// <summary>
         /// Pfad für den Export
         /// </summary>
         /// <returns>Exportpfad</returns>

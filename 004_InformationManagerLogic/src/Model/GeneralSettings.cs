@@ -86,6 +86,21 @@ namespace InformationManagerLogic.Model
         }
 
         /// <summary>
+        /// Bilder beim Export zusätzlich als WebP ablegen
+        /// </summary>
+        public bool WebPImage { get; set; }
+
+        /// <summary>
+        /// Suchseite (HTML) beim Export erzeugen
+        /// </summary>
+        public bool AddHtmlSearch { get; set; }
+
+        /// <summary>
+        /// Projekt automatisch speichern
+        /// </summary>
+        public bool AutoSave { get; set; }
+
+        /// <summary>
         /// Dateinamen optimiert übernehmen
         /// </summary>
         private bool _optimizeFileNames = true;

@@ -511,12 +511,46 @@ namespace InformationManagerLogic.Model
         /// <summary>
         /// Help-ID der Seite (CHM)
         /// </summary>
-        public string HelpId { get; set; } = "";
+        public string HelpId
+        {
+            get
+            {
+                return this.helpid;
+            }
+
+            set
+            {
+                if (this.helpid != value)
+                {
+                    this.Dirty = true;
+                }
+                this.helpid = value;
+            }
+        }
+
+        private string helpid = "";
 
         /// <summary>
         /// Seite als Verzeichnis im CHM-Inhaltsverzeichnis
         /// </summary>
-        public bool ChmDirectory { get; set; }
+        public bool ChmDirectory
+        {
+            get
+            {
+                return this.chmdirectory;
+            }
+
+            set
+            {
+                if (this.chmdirectory != value)
+                {
+                    this.Dirty = true;
+                }
+                this.chmdirectory = value;
+            }
+        }
+
+        private bool chmdirectory;
 
         /// <summary>
         /// Dirty

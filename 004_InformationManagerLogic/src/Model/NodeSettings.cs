@@ -163,6 +163,8 @@ namespace InformationManagerLogic.Model
                 // values of the enum must stay stable.
                 XmlHelper.AddElement(doc, root, "cachecontrol", (int)this.metasettings.CacheControl);
                 XmlHelper.AddElement(doc, root, "ispragmacachecontrol", this.metasettings.IsPragmaCacheControl);
+                XmlHelper.AddElement(doc, root, "helpid", this.metasettings.HelpId);
+                XmlHelper.AddElement(doc, root, "chmdirectory", this.metasettings.ChmDirectory);
                 // The root is attached only after all child elements are added.
                 doc.AppendChild(root);
                 // If saving throws, both Dirty flags stay set, so the next Save tries again.
@@ -221,6 +223,8 @@ namespace InformationManagerLogic.Model
                 // The fallback of 0 is CacheControls.None.
                 this.metasettings.CacheControl = (Consts.CacheControls)XmlHelper.GetNode(doc, "/xml/cachecontrol", 0);
                 this.metasettings.IsPragmaCacheControl = XmlHelper.GetNode(doc, "/xml/ispragmacachecontrol", false);
+                this.metasettings.HelpId = XmlHelper.GetNode(doc, "/xml/helpid", "");
+                this.metasettings.ChmDirectory = XmlHelper.GetNode(doc, "/xml/chmdirectory", false);
             }
         }
     }

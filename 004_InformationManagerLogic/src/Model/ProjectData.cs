@@ -344,6 +344,16 @@ namespace InformationManagerLogic.Model
         public string ProjectFileName { get; set; }
 
         /// <summary>
+        /// Standard-Editor des Projekts (AvalonEdit oder CKEditor)
+        /// </summary>
+        public NodeSettings.EditorType StandardEditorType { get; set; }
+
+        /// <summary>
+        /// Seiteneinstellungen für Dokumente aus dem Projekt
+        /// </summary>
+        public DADocuments.HTMLDocument HTMLDocument { get; set; }
+
+        /// <summary>
         /// Name des Ordners in dem die Datei liegt
         /// </summary>
         public string ProjectPath
@@ -394,6 +404,8 @@ namespace InformationManagerLogic.Model
             this._helpExporterData = new HelpExporterData();
             this.RenameData = new RenameData();
             this._chmExportData = new CHMExportData();
+            this.StandardEditorType = NodeSettings.EditorType.AvalonEdit;
+            this.HTMLDocument = new DADocuments.HTMLDocument();
         }
 
         private List<IObserver> observers = new List<IObserver>();

@@ -29,7 +29,7 @@ namespace InformationManagerWin.CHM
             // preview setup and the path control setup are done only at run time.
             if (LicenseManager.UsageMode != LicenseUsageMode.Designtime)
             {
-                foreach (LanguageIDItem item in new LanguageTools().GetLanguageIDItemList())
+                foreach (LanguageIDItem item in new DALogic.Language.LanguageTools().GetLanguageIDItemList())
                 {
                     // Combo positions follow the order of GetLanguageIDItemList, because the
                     // language is stored as an index rather than a label.

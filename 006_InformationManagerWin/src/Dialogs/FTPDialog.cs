@@ -23,6 +23,14 @@ namespace InformationManagerWin.Dialogs
 
         List<string> _listFiles = new List<string>(20);
 
+        /// <summary>
+        /// The files runUpload(true) uploads: paths in the export folder with a leading separator.
+        /// </summary>
+        public List<string> ListFiles
+        {
+            set { _listFiles = value; }
+        }
+
         FTPUpload _ftpupload;
 
         bool isUploading = false;
@@ -60,7 +68,7 @@ namespace InformationManagerWin.Dialogs
             chkShowReport_Click(this, null);
 
             // Opening the site after upload is offered only when the project URL is valid.
-            if (DALogic.Web.WebStringUtils.IsUrlValid(_logic.ProjectData.GeneralSettings.UrlProject))
+            if (GlobalFunctions.IsUrlValid(_logic.ProjectData.GeneralSettings.UrlProject))
             {
                 chkOpenWebsite.Enabled = true;
 
@@ -241,7 +249,7 @@ namespace InformationManagerWin.Dialogs
 
                 if (this._logic.ProjectData.FTPSettings.OpenWebsite)
                 {
-                    if (DALogic.Web.WebStringUtils.IsUrlValid(this._logic.ProjectData.GeneralSettings.UrlProject))
+                    if (GlobalFunctions.IsUrlValid(this._logic.ProjectData.GeneralSettings.UrlProject))
                     {
                         Process.Start(this._logic.ProjectData.GeneralSettings.UrlProject);
                     }
@@ -296,7 +304,7 @@ namespace InformationManagerWin.Dialogs
             {
                 ExportProgress expgr = (ExportProgress)message;
 
-                this.lblUploadFile.Text = AppResources.FTPDialog_Exporting;
+                this.lblUploadFile.Text = string.Format(AppResources.FTPDialog_Exporting, expgr.messageText);
                 this.lblPercentFile.Text = expgr.exportProgress.ToString() + "%";
 
                 this.AddFormatedText(AppResources.FTPDialog_Export + " " + expgr.messageText + "\n", Color.Black, FontStyle.Regular);

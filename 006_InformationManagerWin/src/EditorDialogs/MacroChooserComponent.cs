@@ -90,7 +90,7 @@ namespace InformationManagerWin.EditorDialogs
                 _selectedMacro = _macros[listMacros.SelectedIndex];
                 edtDescription.Text = _selectedMacro.GetDescription();
                 string name = _selectedMacro.GetImageName();
-                name = Path.Combine(DALogic.GlobalFunctions.GetApplicationPath(), name);
+                name = Path.Combine(GlobalFunctions.GetApplicationPath(), name);
                 if (AppSettings.Lang == "en")
                 {
                     // Example: "macro.png" becomes "macro_en.png". Every ".png" in the combined

@@ -162,7 +162,7 @@ namespace InformationManagerWin.EditorDialogs
 
             // Cancel asks for confirmation; answering No keeps the dialog open.
             if (DialogResult == DialogResult.Cancel &&
-                MessageBox.Show(Properties.Resources.TableDialog_Discard, DALogic.CommonRes.Question, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+                MessageBox.Show(Properties.Resources.TableDialog_Discard, AppResources.Question, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
             {
                 e.Cancel = true;
             }

@@ -74,6 +74,51 @@ namespace InformationManagerWin.controls
         public virtual void ActivateCountTimer(bool activate) { }
 
         /// <summary>
+        /// Shows the text of the selected page.
+        /// </summary>
+        public virtual void SetText(string s) { }
+
+        /// <summary>
+        /// Returns the text of the page as it is saved to its file.
+        /// </summary>
+        public virtual string GetText() { return ""; }
+
+        /// <summary>
+        /// Returns to the editor tab.
+        /// </summary>
+        public virtual void ResetTab() { }
+
+        /// <summary>
+        /// Fills the header and meta controls from the selected node.
+        /// </summary>
+        public virtual void UpdateNodeSelection() { }
+
+        /// <summary>
+        /// Writes the header and meta controls back into the selected node.
+        /// </summary>
+        public virtual void UpdateModel() { }
+
+        public virtual void InsertComment(string text) { }
+
+        /// <summary>
+        /// Inserts a link (or an image) to a file of the page.
+        /// </summary>
+        public virtual void InsertLink(FileNode fileNode) { }
+
+        /// <summary>
+        /// Puts the focus into the text editor; hides Control.Focus, which is not virtual.
+        /// </summary>
+        public new virtual void Focus() { base.Focus(); }
+
+        public virtual void EnableToolbar(bool enabled) { }
+
+        public virtual void EnableEditor(bool enabled) { }
+
+        public virtual void SetCaret(int caret) { }
+
+        public virtual void ResetSearchControl() { }
+
+        /// <summary>
         /// Inits the controls in the header of the editor tab
         /// </summary>
         protected void UpdateCommonControls()

@@ -4,7 +4,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using DALogic.AutoFillTags;
-using DALogic.FileLogic;
+using InformationManagerLogic.FileOperations;
 using ICSharpCode.AvalonEdit.CodeCompletion;
 using InformationManagerLogic;
 using InformationManagerLogic.Model;

@@ -10,10 +10,6 @@ using System.Windows.Media;
 using System.Xml;
 using DALogic;
 using LanleBex.Logic.Web;
-using FTP.Forms;
-using GalaSoft.MvvmLight.Messaging;
-using GlobalResources;
-using HtmlPreviewLogic;
 using ICSharpCode.AvalonEdit;
 using ICSharpCode.AvalonEdit.Document;
 using ICSharpCode.AvalonEdit.Highlighting;
@@ -21,14 +17,10 @@ using ICSharpCode.AvalonEdit.Highlighting.Xshd;
 using ICSharpCode.AvalonEdit.Rendering;
 using InformationManagerLogic;
 using InformationManagerLogic.Export.Macro;
-using InformationManagerLogic.Messages;
 using InformationManagerLogic.Model;
 using InformationManagerLogic.Table;
-using InformationManagerLogic.Translations;
-using InformationManagerRes;
 using Microsoft.Web.WebView2.Core;
 using Microsoft.Web.WebView2.WinForms;
-using UpdaterUI.Forms;
 using Utils.Observer;
 
 
@@ -132,7 +124,7 @@ namespace InformationManagerWin.controls
         private void RemoveBinding(RoutedCommand cmd)
         {
             var hwb = editorInput.AvalonEditor.TextArea.CommandBindings;
-            foreach (var b in hwb)
+            foreach (CommandBinding b in hwb)
                 if (b.Command == cmd)
                 {
                     hwb.Remove(b);
@@ -227,7 +219,7 @@ namespace InformationManagerWin.controls
                     if (MessageBox.Show(AppResources.MarkdownControl_FileAlreadyExistsMsg, AppResources.Question,
                             MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No) return;
 
-                FileOperations.FileSystem.CopyFileToNodeFolder(node, dlg.FileName, true);
+                InformationManagerLogic.FileOperations.FileSystem.CopyFileToNodeFolder(node, dlg.FileName, true);
 
 
                 //insert a markdown link
@@ -484,7 +476,7 @@ namespace InformationManagerWin.controls
             string result;
             // Image files get image markup with empty alt, title and caption. Anything else
             // becomes a link whose text is the current selection.
-            if (FileOperations.FileSystem.IsImage(fileNode.Label))
+            if (InformationManagerLogic.FileOperations.FileSystem.IsImage(fileNode.Label))
                 result = _editorLogic.GenerateImage(fileNode.Label, "", "", "");
             else
                 result = _editorLogic.GenerateLink(text, fileNode.Label, "", false, "");
@@ -1036,9 +1028,9 @@ namespace InformationManagerWin.controls
             this.tabPageEditor = new System.Windows.Forms.TabPage();
             this.searchControl = new InformationManagerWin.controls.SearchControl();
             this.elementHost1 = new System.Windows.Forms.Integration.ElementHost();
-            this.editorInput = new InformationManagerLogic.Editor();
+            this.editorInput = new InformationManagerWin.Editor();
             this.tabPageProperties = new System.Windows.Forms.TabPage();
-            this.metatagControl = new InformationManagerWin.MetatagControl();
+            this.metatagControl = new InformationManagerWin.controls.MetatagControl();
             this.labelTitle = new System.Windows.Forms.Label();
             this.groupBoxArticleSettings = new System.Windows.Forms.GroupBox();
             this.checkBoxDraft = new System.Windows.Forms.CheckBox();

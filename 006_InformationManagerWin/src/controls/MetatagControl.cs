@@ -1,4 +1,4 @@
-using InformationManagerLogic.Model.Consts;
+using static InformationManagerLogic.Model.Consts;
 using System;
 using System.Windows.Forms;
 

@@ -66,6 +66,7 @@ namespace InformationManagerWin.controls {
             // 
             resources.ApplyResources(this.placeholderDelete, "placeholderDelete");
             this.placeholderDelete.Name = "placeholderDelete";
+            this.placeholderDelete.Click += new System.EventHandler(this.placeholderDelete_Click);
             // 
             // listViewPlaceHolders
             // 

@@ -54,7 +54,7 @@ namespace InformationManagerWin.controls {
             foreach (PlaceholderData phData in _logic.PlaceHolders)
             {
                 ListViewItem lvi = new ListViewItem();
-                lvi.Text = phData.FullIdString;
+                lvi.Text = phData.GetFullIDString();
                 lvi.SubItems.Add(phData.Name);
                 lvi.SubItems.Add(phData.Content);
                 lvi.Tag = phData;
@@ -69,10 +69,8 @@ namespace InformationManagerWin.controls {
                 if (MessageBox.Show(AppResources.PlaceholderComponent_DeletePlaceholder, AppResources.Question, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
                     PlaceholderData phData = (PlaceholderData)listViewPlaceHolders.SelectedItems[0].Tag;
-                    // Removes the entry from the project design's placeholder list, not through
-                    // _logic, so the refresh only drops the row if PlaceHolders reads that same
-                    // list.
-                    ProjectLogic.Instance.ProjectData.Design.Placeholders.Remove(phData);
+                    // Removed from the edited list; DlgToModel hands the list to the design.
+                    _logic.PlaceHolders.Remove(phData);
                     RefreshPlaceholders();
                 }
             }

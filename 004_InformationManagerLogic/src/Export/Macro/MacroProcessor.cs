@@ -34,6 +34,16 @@ namespace InformationManagerLogic.Export.Macro
             }
         }
 
+        /// <summary>
+        /// The form in which the HTML editor inserts a macro tag. MSHTML drops a comment that is
+        /// pasted on its own; inside an element it stays in the page unchanged, where the export
+        /// finds it. A div, because most macros put block content (lists, navigation) in place.
+        /// </summary>
+        public static string ConvertToHtmlMakro(string tag)
+        {
+            return "<div>" + tag + "</div>";
+        }
+
         private void AddMacros()
         {
             _macros.Add(new DateMacro());

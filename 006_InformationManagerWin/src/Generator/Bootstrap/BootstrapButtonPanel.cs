@@ -46,7 +46,7 @@ namespace InformationManagerWin.Generator.Bootstrap
         
         private void buttonUrl_Click(object sender, EventArgs e)
         {
-            TreeViewNode selectedNode = InformationManagerLogic.ProjectLogic.Instance.ProjectData.SelectedNode;
+            var selectedNode = InformationManagerLogic.ProjectLogic.Instance.ProjectData.SelectedNode;
 
             string clipboardURL = MainForm.GetURLFromClipboard();
             EditorDialogs.LinkDialog linkDlg;

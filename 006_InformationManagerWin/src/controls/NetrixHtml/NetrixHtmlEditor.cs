@@ -12,7 +12,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using DALogic;
-using DALogic.Web;
 using GuruComponents.Netrix;
 using GuruComponents.Netrix.Events;
 using GuruComponents.Netrix.HtmlFormatting;
@@ -352,7 +351,7 @@ namespace InformationManagerWin.controls.NetrixHtml
 				htmlEditor.DocumentStructure.LinkedStylesheets.Clear();
 			}
 
-			var htmlEditorStylePath = DALogic.GlobalFunctions.GetApplicationPath();
+			var htmlEditorStylePath = InformationManagerLogic.GlobalFunctions.GetApplicationPath();
 			htmlEditorStylePath = Path.Combine(htmlEditorStylePath, @"res\htmleditor\bootstrap.css");
 
 			var element = htmlEditor.CreateElement("LINK") as LinkElement;
@@ -676,6 +675,16 @@ namespace InformationManagerWin.controls.NetrixHtml
 		public override void UpdateModel()
 		{
 			UpdateCommonModel();
+		}
+
+		private void checkBoxDraft_CheckedChanged(object sender, EventArgs e)
+		{
+			UpdateModel();
+		}
+
+		private void metatagControl_MetatagControlChanged(object sender, EventArgs e)
+		{
+			UpdateModel();
 		}
 
 		public override void Focus()
@@ -1784,7 +1793,7 @@ namespace InformationManagerWin.controls.NetrixHtml
 						return;
 				}
 
-				FileSystem.CopyFileToNodeFolder(node, dlg.FileName, true, false);
+				FileSystem.CopyFileToNodeFolder(node, dlg.FileName, true);
 				string link = @"<a href=""" + file + @""">" + file + "</a>";
 
 				// Notify change for file list update
@@ -1916,12 +1925,12 @@ namespace InformationManagerWin.controls.NetrixHtml
             this.buttoSearch = new System.Windows.Forms.ToolStripButton();
             this.tabControl = new System.Windows.Forms.TabControl();
             this.tabPageEditor = new System.Windows.Forms.TabPage();
-            this.searchControl = new InformationManagerWin.controls.NetrixHtml.SearchControl();
+            this.searchControl = new InformationManagerWin.controls.SearchControl();
             this.htmlEditor = new GuruComponents.Netrix.HtmlEditor();
             this.tabPageCode = new System.Windows.Forms.TabPage();
-            this.htmlCode = new InformationManagerWin.HtmlEditorControl();
+            this.htmlCode = new InformationManagerWin.controls.HtmlEditorControl();
             this.tabPageMeta = new System.Windows.Forms.TabPage();
-            this.metatagControl = new InformationManagerWin.MetatagControl();
+            this.metatagControl = new InformationManagerWin.controls.MetatagControl();
             this.labelTitle = new System.Windows.Forms.Label();
             this.groupBoxArticleSettings = new System.Windows.Forms.GroupBox();
             this.checkBoxDraft = new System.Windows.Forms.CheckBox();
@@ -2412,6 +2421,7 @@ namespace InformationManagerWin.controls.NetrixHtml
             this.metatagControl.TextTitle = "";
             this.metatagControl.TimePicker = new System.DateTime(2016, 12, 27, 11, 14, 4, 742);
             this.metatagControl.TimePickerExpires = new System.DateTime(2016, 12, 27, 11, 14, 4, 735);
+            this.metatagControl.MetatagControlChanged += new System.EventHandler(this.metatagControl_MetatagControlChanged);
             // 
             // labelTitle
             // 
@@ -2430,6 +2440,7 @@ namespace InformationManagerWin.controls.NetrixHtml
             resources.ApplyResources(this.checkBoxDraft, "checkBoxDraft");
             this.checkBoxDraft.Name = "checkBoxDraft";
             this.checkBoxDraft.UseVisualStyleBackColor = true;
+            this.checkBoxDraft.CheckedChanged += new System.EventHandler(this.checkBoxDraft_CheckedChanged);
             // 
             // tabPagePreview
             // 

@@ -1,0 +1,4 @@
+// Stand-in for the AvalonEdit text editor (ICSharpCode.AvalonEdit): the XAML namespace the editors use.
+using System.Windows.Markup;
+
+[assembly: XmlnsDefinition("http://icsharpcode.net/sharpdevelop/avalonedit", "ICSharpCode.AvalonEdit")]
