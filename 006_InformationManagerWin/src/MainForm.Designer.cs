@@ -48,18 +48,23 @@ namespace InformationManagerWin
             this.menuCutPage = new System.Windows.Forms.ToolStripMenuItem();
             this.menuCopyPage = new System.Windows.Forms.ToolStripMenuItem();
             this.menuPastePage = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuMoveUp = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuMoveDown = new System.Windows.Forms.ToolStripMenuItem();
             this.menuFiles = new System.Windows.Forms.ToolStripMenuItem();
             this.menuFileOpen = new System.Windows.Forms.ToolStripMenuItem();
             this.menuFileAdd = new System.Windows.Forms.ToolStripMenuItem();
             this.menuFileRename = new System.Windows.Forms.ToolStripMenuItem();
             this.menuFileDelete = new System.Windows.Forms.ToolStripMenuItem();
             this.menuFileCopyTo = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuFileInsertLink = new System.Windows.Forms.ToolStripMenuItem();
             this.menuFileUpload = new System.Windows.Forms.ToolStripMenuItem();
             this.menuExport = new System.Windows.Forms.ToolStripMenuItem();
             this.menuExportHtml = new System.Windows.Forms.ToolStripMenuItem();
             this.menuExportChm = new System.Windows.Forms.ToolStripMenuItem();
             this.menuExportHelp = new System.Windows.Forms.ToolStripMenuItem();
             this.menuExportFtp = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuExtras = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuSettings = new System.Windows.Forms.ToolStripMenuItem();
             this.menuHelp = new System.Windows.Forms.ToolStripMenuItem();
             this.menuRegister = new System.Windows.Forms.ToolStripMenuItem();
             this.menuAbout = new System.Windows.Forms.ToolStripMenuItem();
@@ -77,6 +82,7 @@ namespace InformationManagerWin
             this.ctxFileRename = new System.Windows.Forms.ToolStripMenuItem();
             this.ctxFileDelete = new System.Windows.Forms.ToolStripMenuItem();
             this.ctxFileCopyTo = new System.Windows.Forms.ToolStripMenuItem();
+            this.ctxFileInsertLink = new System.Windows.Forms.ToolStripMenuItem();
             this.ctxFileUpload = new System.Windows.Forms.ToolStripMenuItem();
             this.statusStrip = new System.Windows.Forms.StatusStrip();
             this.statusInfo = new System.Windows.Forms.ToolStripStatusLabel();
@@ -114,6 +120,7 @@ namespace InformationManagerWin
             this.menuPage,
             this.menuFiles,
             this.menuExport,
+            this.menuExtras,
             this.menuHelp});
             resources.ApplyResources(this.menuStrip, "menuStrip");
             this.menuStrip.Name = "menuStrip";
@@ -189,7 +196,9 @@ namespace InformationManagerWin
             this.toolStripSeparator3,
             this.menuCutPage,
             this.menuCopyPage,
-            this.menuPastePage});
+            this.menuPastePage,
+            this.menuMoveUp,
+            this.menuMoveDown});
             this.menuPage.Name = "menuPage";
             resources.ApplyResources(this.menuPage, "menuPage");
             // 
@@ -234,6 +243,18 @@ namespace InformationManagerWin
             resources.ApplyResources(this.menuPastePage, "menuPastePage");
             this.menuPastePage.Click += new System.EventHandler(this.menuPastePage_Click);
             // 
+            // menuMoveUp
+            // 
+            this.menuMoveUp.Name = "menuMoveUp";
+            resources.ApplyResources(this.menuMoveUp, "menuMoveUp");
+            this.menuMoveUp.Click += new System.EventHandler(this.menuMoveUp_Click);
+            // 
+            // menuMoveDown
+            // 
+            this.menuMoveDown.Name = "menuMoveDown";
+            resources.ApplyResources(this.menuMoveDown, "menuMoveDown");
+            this.menuMoveDown.Click += new System.EventHandler(this.menuMoveDown_Click);
+            // 
             // menuFiles
             // 
             this.menuFiles.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
@@ -242,6 +263,7 @@ namespace InformationManagerWin
             this.menuFileRename,
             this.menuFileDelete,
             this.menuFileCopyTo,
+            this.menuFileInsertLink,
             this.menuFileUpload});
             this.menuFiles.Name = "menuFiles";
             resources.ApplyResources(this.menuFiles, "menuFiles");
@@ -275,6 +297,12 @@ namespace InformationManagerWin
             this.menuFileCopyTo.Name = "menuFileCopyTo";
             resources.ApplyResources(this.menuFileCopyTo, "menuFileCopyTo");
             this.menuFileCopyTo.Click += new System.EventHandler(this.menuFileCopyTo_Click);
+            // 
+            // menuFileInsertLink
+            // 
+            this.menuFileInsertLink.Name = "menuFileInsertLink";
+            resources.ApplyResources(this.menuFileInsertLink, "menuFileInsertLink");
+            this.menuFileInsertLink.Click += new System.EventHandler(this.menuFileInsertLink_Click);
             // 
             // menuFileUpload
             // 
@@ -315,6 +343,19 @@ namespace InformationManagerWin
             this.menuExportFtp.Name = "menuExportFtp";
             resources.ApplyResources(this.menuExportFtp, "menuExportFtp");
             this.menuExportFtp.Click += new System.EventHandler(this.menuExportFtp_Click);
+            // 
+            // menuExtras
+            // 
+            this.menuExtras.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.menuSettings});
+            this.menuExtras.Name = "menuExtras";
+            resources.ApplyResources(this.menuExtras, "menuExtras");
+            // 
+            // menuSettings
+            // 
+            this.menuSettings.Name = "menuSettings";
+            resources.ApplyResources(this.menuSettings, "menuSettings");
+            this.menuSettings.Click += new System.EventHandler(this.menuSettings_Click);
             // 
             // menuHelp
             // 
@@ -398,6 +439,7 @@ namespace InformationManagerWin
             this.ctxFileRename,
             this.ctxFileDelete,
             this.ctxFileCopyTo,
+            this.ctxFileInsertLink,
             this.ctxFileUpload});
             this.contextMenuFiles.Name = "contextMenuFiles";
             resources.ApplyResources(this.contextMenuFiles, "contextMenuFiles");
@@ -431,6 +473,12 @@ namespace InformationManagerWin
             this.ctxFileCopyTo.Name = "ctxFileCopyTo";
             resources.ApplyResources(this.ctxFileCopyTo, "ctxFileCopyTo");
             this.ctxFileCopyTo.Click += new System.EventHandler(this.menuFileCopyTo_Click);
+            // 
+            // ctxFileInsertLink
+            // 
+            this.ctxFileInsertLink.Name = "ctxFileInsertLink";
+            resources.ApplyResources(this.ctxFileInsertLink, "ctxFileInsertLink");
+            this.ctxFileInsertLink.Click += new System.EventHandler(this.menuFileInsertLink_Click);
             // 
             // ctxFileUpload
             // 
@@ -579,18 +627,23 @@ namespace InformationManagerWin
         private System.Windows.Forms.ToolStripMenuItem menuCutPage;
         private System.Windows.Forms.ToolStripMenuItem menuCopyPage;
         private System.Windows.Forms.ToolStripMenuItem menuPastePage;
+        private System.Windows.Forms.ToolStripMenuItem menuMoveUp;
+        private System.Windows.Forms.ToolStripMenuItem menuMoveDown;
         private System.Windows.Forms.ToolStripMenuItem menuFiles;
         private System.Windows.Forms.ToolStripMenuItem menuFileOpen;
         private System.Windows.Forms.ToolStripMenuItem menuFileAdd;
         private System.Windows.Forms.ToolStripMenuItem menuFileRename;
         private System.Windows.Forms.ToolStripMenuItem menuFileDelete;
         private System.Windows.Forms.ToolStripMenuItem menuFileCopyTo;
+        private System.Windows.Forms.ToolStripMenuItem menuFileInsertLink;
         private System.Windows.Forms.ToolStripMenuItem menuFileUpload;
         private System.Windows.Forms.ToolStripMenuItem menuExport;
         private System.Windows.Forms.ToolStripMenuItem menuExportHtml;
         private System.Windows.Forms.ToolStripMenuItem menuExportChm;
         private System.Windows.Forms.ToolStripMenuItem menuExportHelp;
         private System.Windows.Forms.ToolStripMenuItem menuExportFtp;
+        private System.Windows.Forms.ToolStripMenuItem menuExtras;
+        private System.Windows.Forms.ToolStripMenuItem menuSettings;
         private System.Windows.Forms.ToolStripMenuItem menuHelp;
         private System.Windows.Forms.ToolStripMenuItem menuRegister;
         private System.Windows.Forms.ToolStripMenuItem menuAbout;
@@ -608,6 +661,7 @@ namespace InformationManagerWin
         private System.Windows.Forms.ToolStripMenuItem ctxFileRename;
         private System.Windows.Forms.ToolStripMenuItem ctxFileDelete;
         private System.Windows.Forms.ToolStripMenuItem ctxFileCopyTo;
+        private System.Windows.Forms.ToolStripMenuItem ctxFileInsertLink;
         private System.Windows.Forms.ToolStripMenuItem ctxFileUpload;
         private System.Windows.Forms.StatusStrip statusStrip;
         private System.Windows.Forms.ToolStripStatusLabel statusInfo;

@@ -159,6 +159,15 @@ namespace InformationManagerWin
                     // A file was added to the page from the editor.
                     RefreshFileList();
                     break;
+                case Notification.Type.NodeLoaded:
+                    ShowPage(notification.ChangedObject as string);
+                    break;
+                case Notification.Type.NoneSelected:
+                    ClearPage();
+                    break;
+                case Notification.Type.ProjectUpdateStatus:
+                    ShowWordCount();
+                    break;
             }
         }
 
@@ -179,7 +188,10 @@ namespace InformationManagerWin
                 _treeRefresher.Refresh(treeProject, data.Root, contextMenuTree);
                 root.Expand();
                 ExpandNodes(root.Nodes);
-                treeProject.SelectedNode = root;
+                // The page that was open when the project was saved, else the root.
+                TreeNode lastPage = FindTreeNode(treeProject.Nodes, data.LastSelectedNodeID) ?? root;
+                lastPage.EnsureVisible();
+                treeProject.SelectedNode = lastPage;
             }
             finally
             {
@@ -190,6 +202,20 @@ namespace InformationManagerWin
 
             RecentlyUsedProjects.GetInstance().AddProject(data.ProjectFileName);
             NotifyLRUListeners();
+
+            // The page that was open comes back with its caret (read before the editor's timer
+            // writes it anew); without one the editor of the project before is emptied.
+            int caret = data.SelectedNodeCaret;
+            DirectoryNode page = TreeHelper.GetNode(data.LastSelectedNodeID);
+            if (page != null)
+            {
+                _logic.SelectNode(ref page);
+                _editor.SetCaret(Math.Max(0, Math.Min(caret, _editor.GetText().Length)));
+            }
+            else
+            {
+                ClearPage();
+            }
         }
 
         /// <summary>
@@ -533,6 +559,7 @@ namespace InformationManagerWin
             menuPage.Enabled = open;
             menuFiles.Enabled = open;
             menuExport.Enabled = open;
+            menuSettings.Enabled = open;
 
             menuNewPage.Enabled = ctxNewPage.Enabled = node != null;
             menuRenamePage.Enabled = ctxRenamePage.Enabled = page;
@@ -547,6 +574,8 @@ namespace InformationManagerWin
             menuFileDelete.Enabled = ctxFileDelete.Enabled = files;
             menuFileCopyTo.Enabled = ctxFileCopyTo.Enabled = files;
             menuFileUpload.Enabled = ctxFileUpload.Enabled = files;
+            menuFileInsertLink.Enabled = ctxFileInsertLink.Enabled = files && _editor != null && _logic.ProjectData.SelectedNode != null;
+            menuMoveUp.Enabled = menuMoveDown.Enabled = page && _logic.ProjectData.SelectedNode == node;
         }
 
         #endregion
@@ -609,6 +638,12 @@ namespace InformationManagerWin
             if (_updatingTree)
             {
                 return;
+            }
+            // The page of the node is loaded (the page left is saved first) and shown on NodeLoaded.
+            DirectoryNode node = CurrentTreeDirNode();
+            if (node != null && node != _logic.ProjectData.SelectedNode)
+            {
+                _logic.SelectNode(ref node);
             }
             RefreshFileList();
         }
@@ -864,6 +899,160 @@ namespace InformationManagerWin
 
         #endregion
 
+        #region page editor
+
+        /// <summary>
+        /// Shows the page ProjectLogic has just loaded in the page editor, which is created when
+        /// the first page is shown, and keeps the tree on that page.
+        /// </summary>
+        private void ShowPage(string content)
+        {
+            NodeSettings.EditorType editorType = GetPageEditorType();
+            if (_editor != null && _editor.EditorType != editorType)
+            {
+                // The project's standard editor is another one now; the page left was saved by
+                // the editor that showed it.
+                _editor.ActivateCountTimer(false);
+                panelEditor.Controls.Remove(_editor);
+                _editor.Dispose();
+                _editor = null;
+            }
+            if (_editor == null)
+            {
+                _editor = CreatePageEditor(editorType);
+                _editor.Dock = DockStyle.Fill;
+                panelEditor.Controls.Add(_editor);
+            }
+            _editor.Visible = true;
+            _editor.Logic = _logic;
+            _editor.SetText(content ?? "");
+            _editor.UpdateNodeSelection();
+            _editor.ResetTab();
+            _editor.ResetSearchControl();
+            _editor.EnableEditor(true);
+            _editor.EnableToolbar(true);
+            _editor.ActivateCountTimer(true);
+            _editor.Focus();
+
+            TreeNode treeNode = FindTreeNode(treeProject.Nodes, _logic.ProjectData.SelectedNode.Id);
+            if (treeNode != null && treeProject.SelectedNode != treeNode)
+            {
+                _updatingTree = true;
+                try
+                {
+                    treeProject.SelectedNode = treeNode;
+                }
+                finally
+                {
+                    _updatingTree = false;
+                }
+                RefreshFileList();
+            }
+            UpdateCommands();
+        }
+
+        /// <summary>
+        /// The page editor of that kind: the HTML editor or the Markdown editor (both host WPF
+        /// controls, so neither can be created under Mono).
+        /// </summary>
+        private AEditorControl CreatePageEditor(NodeSettings.EditorType editorType)
+        {
+            if (editorType == NodeSettings.EditorType.OnlineEditor)
+            {
+                return new controls.NetrixHtml.NetrixHtmlEditor();
+            }
+            return new MarkdownControl();
+        }
+
+        /// <summary>
+        /// A project whose standard editor is CKEditor or OnlineEditor has its pages in HTML, shown
+        /// in the HTML editor (OnlineEditor); any other in Markdown.
+        /// </summary>
+        internal NodeSettings.EditorType GetPageEditorType()
+        {
+            NodeSettings.EditorType standard = _logic.ProjectData.StandardEditorType;
+            if (standard == NodeSettings.EditorType.CKEditor || standard == NodeSettings.EditorType.OnlineEditor)
+            {
+                return NodeSettings.EditorType.OnlineEditor;
+            }
+            return NodeSettings.EditorType.Markdown;
+        }
+
+        /// <summary>
+        /// No page is selected any more (its text is saved already): the editor is emptied and
+        /// locked.
+        /// </summary>
+        private void ClearPage()
+        {
+            if (_editor != null)
+            {
+                _editor.SetText("");
+                _editor.EnableEditor(false);
+                _editor.EnableToolbar(false);
+                _editor.ActivateCountTimer(false);
+            }
+            listFiles.Items.Clear();
+            statusWords.Text = "";
+            UpdateCommands();
+        }
+
+        /// <summary>
+        /// The word count of the page, or of the selected text when there is a selection.
+        /// </summary>
+        private void ShowWordCount()
+        {
+            ProjectData data = _logic.ProjectData;
+            if (data.SelectedWordCount <= 0)
+            {
+                statusWords.Text = AppResources.MainForm_Words + " " + data.WordCount;
+            }
+            else
+            {
+                statusWords.Text = string.Format(AppResources.MainForm_WordsSelected, data.SelectedWordCount);
+            }
+        }
+
+        private void menuMoveUp_Click(object sender, EventArgs e)
+        {
+            MoveSelectedPage(true);
+        }
+
+        private void menuMoveDown_Click(object sender, EventArgs e)
+        {
+            MoveSelectedPage(false);
+        }
+
+        /// <summary>
+        /// Moves the selected page one place up or down among its siblings; the tree follows.
+        /// </summary>
+        private void MoveSelectedPage(bool up)
+        {
+            DirectoryNode node = _logic.ProjectData.SelectedNode;
+            TreeNode treeNode = treeProject.SelectedNode;
+            if (node == null || node.Parent == null || treeNode == null || treeNode.Parent == null || treeNode.Tag as string != node.Id)
+            {
+                return;
+            }
+            bool moved = up ? _logic.MoveSelectedElementUp(node) : _logic.MoveSelectedElementDown(node);
+            if (moved)
+            {
+                TreeNode parent = treeNode.Parent;
+                _updatingTree = true;
+                try
+                {
+                    parent.Nodes.Remove(treeNode);
+                    parent.Nodes.Insert(node.Parent.Children.IndexOf(node), treeNode);
+                    treeProject.SelectedNode = treeNode;
+                }
+                finally
+                {
+                    _updatingTree = false;
+                }
+            }
+        }
+
+        #endregion
+
         #region files of the page
 
         /// <summary>
@@ -999,6 +1188,22 @@ namespace InformationManagerWin
                 MessageBox.Show(this, AppResources.MainForm_FileInUse, AppResources.MainForm_FileUsedByOtherProgram, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             _logic.RefreshProject(true);
+        }
+
+        /// <summary>
+        /// Links (or images) to the selected files go into the page at the caret.
+        /// </summary>
+        private void menuFileInsertLink_Click(object sender, EventArgs e)
+        {
+            if (_editor == null)
+            {
+                return;
+            }
+            foreach (FileNode file in SelectedFiles())
+            {
+                _editor.InsertLink(file);
+            }
+            _editor.Focus();
         }
 
         private void menuFileCopyTo_Click(object sender, EventArgs e)
@@ -1178,6 +1383,30 @@ namespace InformationManagerWin
             Directory.CreateDirectory(content);
             RunTask(new HtmlExporter(true, true, _logic.ProjectData, content), false);
             new HelpExporter().CreateHelpExport(folder);
+        }
+
+        #endregion
+
+        #region extras
+
+        private void menuSettings_Click(object sender, EventArgs e)
+        {
+            ShowSettingsDialog();
+        }
+
+        /// <summary>
+        /// The settings dialog stores its OK into the project and the application settings; the
+        /// project is saved then. A new language applies at the next start.
+        /// </summary>
+        private void ShowSettingsDialog()
+        {
+            using (GlobalSettingsDialog dlg = new GlobalSettingsDialog(_logic))
+            {
+                if (dlg.ShowDialog(this) == DialogResult.OK)
+                {
+                    _logic.SaveProject();
+                }
+            }
         }
 
         #endregion

@@ -33,6 +33,7 @@ namespace InformationManager.Tests.FtpTests
                 try
                 {
                     SynchronizationContext.SetSynchronizationContext(null);
+                    Win.UiDriver.PostToThisThread();
                     using (Form form = new Form())
                     {
                         UsrCntrUploadProgress control = new UsrCntrUploadProgress(s, local);

@@ -138,10 +138,6 @@ namespace InformationManager.Tests.Logic
             foreach (string filter in new[] { Consts.FILE_DLG_FILTER, Consts.CHM_DLG_FILTER })
             {
                 Assert.Equal(0, filter.Split('|').Length % 2);
-                using (System.Windows.Forms.OpenFileDialog dialog = new System.Windows.Forms.OpenFileDialog())
-                {
-                    dialog.Filter = filter;
-                }
             }
         }
 

@@ -23,6 +23,7 @@ namespace InformationManager.Tests.Win
     {
         public readonly string Root;
         public readonly MainForm Form;
+        public readonly InformationManager.Tests.Editor.PlainPageEditor Editor = new InformationManager.Tests.Editor.PlainPageEditor();
 
         public TestWindow()
         {
@@ -32,6 +33,9 @@ namespace InformationManager.Tests.Win
             Root = Path.Combine(Path.GetTempPath(), "imwin_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Root);
             Form = new MainForm();
+            // The window's Markdown editor hosts WPF, which Mono lacks: it gets a plain one.
+            typeof(MainForm).GetField("_editor", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .SetValue(Form, Editor);
             // Shown, the window creates these handles; Mono's ListView keeps no selection without.
             IntPtr handle = Form.Handle;
             handle = Tree.Handle;
@@ -468,7 +472,8 @@ namespace InformationManager.Tests.Win
                 {
                     w.CreateProject();
                     w.Form.AddPage(w.Data.Root, "Intro");
-                    File.WriteAllText(w.Folder("Intro", "index.md"), "# Hello page");
+                    // The new page is open: its text is typed into the editor.
+                    w.Editor.PageText = "# Hello page";
                     string target = Path.Combine(w.Root, "web");
                     Directory.CreateDirectory(target);
                     ClosingProgressDialog();

@@ -47,7 +47,7 @@ namespace InformationManager.Tests.Win
         /// created a control. In the program that is its UI thread; here it is some earlier test's
         /// thread, so the control is made anew on this one.
         /// </summary>
-        private static void PostToThisThread()
+        internal static void PostToThisThread()
         {
             FieldInfo field = typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.Static | BindingFlags.NonPublic);
             if (field != null)
