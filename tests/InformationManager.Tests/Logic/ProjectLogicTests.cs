@@ -123,7 +123,8 @@ namespace InformationManager.Tests.Logic
                     DirectoryNode docs = p.AddPage(p.Data.Root, "Docs");
                     DirectoryNode news = p.AddPage(p.Data.Root, "News");
                     Assert.True(Directory.Exists(p.Folder("Docs")));
-                    Assert.Contains(Notification.Type.RefeshProjectView, recorder.Types);
+                    // The disk watcher notifies from its own thread.
+                    lock (recorder.Types) Assert.Contains(Notification.Type.RefeshProjectView, recorder.Types);
 
                     p.Logic.RenameNode(news, "Blog");
                     p.Logic.RefreshProject(true);
