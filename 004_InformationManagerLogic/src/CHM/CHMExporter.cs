@@ -124,6 +124,7 @@ namespace InformationManagerLogic.CHM
 			catch { }
 			_projectFileString = _projectFileString.Replace("<!--lang-->", language);
 			_projectFileString = _projectFileString.Replace("<!--title-->", _exportData.Title);
+			_projectFileString = _projectFileString.Replace("<!--startpage-->", string.IsNullOrEmpty(_exportData.StartPage) ? "index.html" : _exportData.StartPage);
 			// The project file takes right and bottom edges, not sizes: left 100 plus width 800
 			// writes 900.
 			int outputWidth = _exportData.WindowLeft + _exportData.WindowWidth;

@@ -209,6 +209,7 @@ namespace InformationManager.Tests.Publish
                 AppSettings.HelpCompilerPath = "/usr/bin/chmcmd";
                 Assert.True(File.Exists(AppSettings.HelpCompilerPath), "chmcmd (fp-utils) is missing");
                 p.Data.ChmExportData.Title = "Site help";
+                p.Data.ChmExportData.StartPage = "Chapter_One/About_Us/index.html";
                 string chm = Path.Combine(p.Root, "help.chm");
 
                 TaskRecorder.Run(new CHMExporter(true, true, p.Data, chm));
@@ -219,6 +220,8 @@ namespace InformationManager.Tests.Publish
                 Assert.Contains("/Chapter_One/About_Us/index.html", content);
                 Assert.Contains("/_support/css/bootstrap.min.css", content);
                 Assert.DoesNotContain("/Secret/", content);
+                string project = File.ReadAllText(Path.Combine(Path.GetTempPath(), "im_chm_export", "chm_project.hhp"));
+                Assert.Contains("Default topic=Chapter_One/About_Us/index.html", project);
             }
         }
 
