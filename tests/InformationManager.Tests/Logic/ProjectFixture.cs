@@ -4,6 +4,9 @@ using InformationManagerLogic;
 using InformationManagerLogic.Model;
 using Xunit;
 
+// Mono's WinForms and libgdiplus crash when forms of several test classes draw at once.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace InformationManager.Tests.Logic
 {
     /// <summary>

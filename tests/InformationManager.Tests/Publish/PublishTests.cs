@@ -24,12 +24,15 @@ namespace InformationManager.Tests.Publish
     /// </summary>
     public class TaskRecorder : ITaskReportTarget
     {
-        public readonly List<object> Messages = new List<object>();
+        private readonly List<object> _messages = new List<object>();
         public readonly ManualResetEventSlim Finished = new ManualResetEventSlim();
+
+        // The upload threads may still report after the end.
+        public object[] Messages { get { lock (_messages) return _messages.ToArray(); } }
 
         public void Progress(int progress, object message)
         {
-            lock (Messages) Messages.Add(message);
+            lock (_messages) _messages.Add(message);
         }
 
         public void Done(object resultObj, string message)
