@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
-using System.Runtime.ExceptionServices;
-using System.Threading;
 using System.Windows.Forms;
 using DALogic;
 using DALogic.Validation;
@@ -11,6 +9,7 @@ using LanleBex;
 using LanleBex.Dialogs;
 using LanleBex.FileControls;
 using LanleBex.Web;
+using InformationManager.Tests.Win;
 using Xunit;
 using Timer = System.Windows.Forms.Timer;
 
@@ -28,31 +27,6 @@ namespace InformationManager.Tests.LanleBexTests
     [Collection("LanleBex dialogs")]
     public class LanleBexDialogTests
     {
-        /// <summary>
-        /// Runs the body on a UI thread of its own and hands back its failure.
-        /// </summary>
-        private static void RunUi(Action body)
-        {
-            Exception error = null;
-            Thread ui = new Thread(() =>
-            {
-                try
-                {
-                    body();
-                }
-                catch (Exception ex)
-                {
-                    error = ex;
-                }
-            });
-            ui.IsBackground = true;
-            ui.SetApartmentState(ApartmentState.STA);
-            ui.Start();
-            Assert.True(ui.Join(30000), "the dialog did not close");
-            if (error != null)
-                ExceptionDispatchInfo.Capture(error).Throw();
-        }
-
         /// <summary>
         /// While a modal dialog is open, runs one step per tick; a message box that opens meanwhile
         /// on this thread is closed by a second timer (a timer does not tick again while its own
@@ -125,7 +99,7 @@ namespace InformationManager.Tests.LanleBexTests
         [Fact]
         public void InputDialogStaysOpenWhileItsValidatorRefusesTheText()
         {
-            RunUi(() =>
+            UiDriver.Run(() =>
             {
                 using (InputDialog dlg = new InputDialog("", "Name:", "", new NoSpacesValidator()))
                 {
@@ -191,7 +165,7 @@ namespace InformationManager.Tests.LanleBexTests
         [InlineData(null, "en")]
         public void LanguageSelectionGivesTheLanguageOfTheClickedFlag(string picture, string expected)
         {
-            RunUi(() =>
+            UiDriver.Run(() =>
             {
                 using (LanguageSelectionDlg dlg = new LanguageSelectionDlg())
                 {
@@ -222,7 +196,7 @@ namespace InformationManager.Tests.LanleBexTests
         public void ErrorDialogShowsTheErrorAndCopiesItsDetails()
         {
             string details = "System.IO.IOException: disk full" + Environment.NewLine + "   at Save()";
-            RunUi(() =>
+            UiDriver.Run(() =>
             {
                 List<string> captions = new List<string>();
                 string header = null, log = null, clipboard = null;
@@ -259,7 +233,7 @@ namespace InformationManager.Tests.LanleBexTests
         public void ErrorDialogContactButtonRunsTheGivenAction()
         {
             CountingAction action = new CountingAction();
-            RunUi(() =>
+            UiDriver.Run(() =>
             {
                 bool contactShown = false;
                 Timer timer = new Timer();
@@ -288,7 +262,7 @@ namespace InformationManager.Tests.LanleBexTests
             string path = Path.Combine(Path.GetTempPath(), "lanlebex-" + Guid.NewGuid().ToString("N") + ".exe");
             try
             {
-                RunUi(() =>
+                UiDriver.Run(() =>
                 {
                     using (Form form = new Form())
                     {
@@ -301,12 +275,7 @@ namespace InformationManager.Tests.LanleBexTests
 
                         File.WriteAllText(path, "");
                         control.timerRefresh.Enabled = true;
-                        DateTime end = DateTime.Now.AddSeconds(10);
-                        while (control.pictureBoxFAIL.Visible && DateTime.Now < end)
-                        {
-                            Application.DoEvents();
-                            Thread.Sleep(20);
-                        }
+                        UiDriver.Pump(() => !control.pictureBoxFAIL.Visible, 10000, false);
                         Assert.False(control.pictureBoxFAIL.Visible);
                         Assert.True(control.IsFileValid());
                         form.Close();
