@@ -91,4 +91,29 @@ namespace InformationManager.Tests.Logic
             try { Directory.Delete(Root, true); } catch { }
         }
     }
+
+    /// <summary>
+    /// A per-user file the program may overwrite, put back as it was when disposed.
+    /// </summary>
+    public sealed class KeptUserFile : IDisposable
+    {
+        // The per-user folder under LocalApplicationData that the settings migration of the
+        // main program copies to.
+        public const string APP_FOLDER = "CaldeRa";
+
+        private readonly string _file;
+        private readonly byte[] _before;
+
+        public KeptUserFile(string fileName)
+        {
+            _file = Path.Combine(GlobalFunctions.GetAppDataPath(APP_FOLDER), fileName);
+            _before = System.IO.File.Exists(_file) ? System.IO.File.ReadAllBytes(_file) : null;
+        }
+
+        public void Dispose()
+        {
+            if (_before != null) System.IO.File.WriteAllBytes(_file, _before);
+            else if (System.IO.File.Exists(_file)) System.IO.File.Delete(_file);
+        }
+    }
 }

@@ -10,25 +10,16 @@ namespace InformationManager.Tests.Logic
     [Collection(ProjectLogicCollection.Name)]
     public class SettingsTests
     {
-        // The per-user folder under LocalApplicationData that the settings migration of the
-        // main program copies to.
-        private const string APP_FOLDER = "CaldeRa";
+        private const string APP_FOLDER = KeptUserFile.APP_FOLDER;
 
         /// <summary>
         /// Runs the action and puts back a per-user file the program may overwrite.
         /// </summary>
         private static void KeepUserFile(string fileName, Action action)
         {
-            string file = Path.Combine(GlobalFunctions.GetAppDataPath(APP_FOLDER), fileName);
-            byte[] before = File.Exists(file) ? File.ReadAllBytes(file) : null;
-            try
+            using (new KeptUserFile(fileName))
             {
                 action();
-            }
-            finally
-            {
-                if (before != null) File.WriteAllBytes(file, before);
-                else if (File.Exists(file)) File.Delete(file);
             }
         }
 

@@ -25,13 +25,11 @@ namespace InformationManager.Tests.Win
         public readonly MainForm Form;
         public readonly InformationManager.Tests.Editor.PlainPageEditor Editor = new InformationManager.Tests.Editor.PlainPageEditor();
         // The user's recent projects, which the window's projects enter, are put back.
-        private readonly string _lruFile = Path.Combine(GlobalFunctions.GetAppDataPath("CaldeRa"), RecentlyUsedProjects.FILENAME);
-        private readonly byte[] _lru;
+        private readonly KeptUserFile _lru = new KeptUserFile(RecentlyUsedProjects.FILENAME);
 
         public TestWindow()
         {
             AppSettings.Lang = "en";
-            _lru = File.Exists(_lruFile) ? File.ReadAllBytes(_lruFile) : null;
             // The program starts without a project; earlier tests leave theirs in ProjectLogic.
             ProjectLogic.Instance.ProjectData.Init();
             Root = Path.Combine(Path.GetTempPath(), "imwin_" + Guid.NewGuid().ToString("N"));
@@ -117,8 +115,7 @@ namespace InformationManager.Tests.Win
         {
             Form.Dispose();
             try { Directory.Delete(Root, true); } catch { }
-            if (_lru != null) File.WriteAllBytes(_lruFile, _lru);
-            else File.Delete(_lruFile);
+            _lru.Dispose();
         }
     }
 
