@@ -456,7 +456,7 @@ namespace InformationManagerLogic
             return "";
         }
 
-        private String AddFile(DirectoryNode node, String fileName, String targetName, bool overwrite)
+        public String AddFile(DirectoryNode node, String fileName, String targetName, bool overwrite)
         {
             String copiedFile = FileSystem.CopyFileToNodeFolder(node, fileName, targetName, overwrite);
 

@@ -204,18 +204,11 @@ namespace InformationManagerWin
             NotifyLRUListeners();
 
             // The page that was open comes back with its caret (read before the editor's timer
-            // writes it anew); without one the editor of the project before is emptied.
+            // writes it anew); without one the root page is loaded, as a click on it would.
             int caret = data.SelectedNodeCaret;
-            DirectoryNode page = TreeHelper.GetNode(data.LastSelectedNodeID);
-            if (page != null)
-            {
-                _logic.SelectNode(ref page);
-                _editor.SetCaret(Math.Max(0, Math.Min(caret, _editor.GetText().Length)));
-            }
-            else
-            {
-                ClearPage();
-            }
+            DirectoryNode page = TreeHelper.GetNode(data.LastSelectedNodeID) ?? data.Root;
+            _logic.SelectNode(ref page);
+            _editor.SetCaret(Math.Max(0, Math.Min(caret, _editor.GetText().Length)));
         }
 
         /// <summary>
@@ -446,7 +439,8 @@ namespace InformationManagerWin
                 _logic.SaveProject();
             }
             _logic.NewProject(fileName);
-            _logic.CreateInitialTemplate();
+            // The root page is shown before its start text is copied in, so the editor gets it.
+            _editor.SetText(_logic.CreateInitialTemplate());
             _logic.RefreshProject(true);
             return true;
         }
@@ -980,10 +974,13 @@ namespace InformationManagerWin
 
         /// <summary>
         /// No page is selected any more (its text is saved already): the editor is emptied and
-        /// locked.
+        /// locked, and the tree marks no page.
         /// </summary>
         private void ClearPage()
         {
+            _updatingTree = true;
+            treeProject.SelectedNode = null;
+            _updatingTree = false;
             if (_editor != null)
             {
                 _editor.SetText("");
@@ -1122,13 +1119,22 @@ namespace InformationManagerWin
         }
 
         /// <summary>
-        /// Copies files into the page folder; a name that is taken gets a number.
+        /// Copies files into the page folder; a name that is taken gets a number. With "Optimize file
+        /// names" on, a name with special characters is offered web-safe first, as in the editors.
         /// </summary>
         internal void AddFiles(DirectoryNode node, string[] files)
         {
             foreach (string file in files)
             {
-                if (File.Exists(file))
+                if (!File.Exists(file))
+                {
+                    continue;
+                }
+                if (StringUtils.HasSpecialChars(Path.GetFileName(file)) && _logic.ProjectData.GeneralSettings.OptimizeFileNames)
+                {
+                    UILogic.OptimizeFileNameLogic.OptimizeFileNameAndAdd(file, _logic, node);
+                }
+                else
                 {
                     _logic.AddFile(node, file, false);
                 }

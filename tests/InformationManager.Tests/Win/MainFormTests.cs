@@ -137,6 +137,10 @@ namespace InformationManager.Tests.Win
                     Assert.Equal(w.Data.Root.Id, root.Tag);
                     Assert.Equal(2, root.ImageIndex);
                     Assert.Same(root, w.Tree.SelectedNode);
+                    // The marked start page is the one in the editor, as a click on it would load it.
+                    Assert.Same(w.Data.Root, w.Data.SelectedNode);
+                    Assert.Equal(File.ReadAllText(w.Folder("index.md")), w.Editor.PageText);
+                    Assert.True(w.Editor.EditorEnabled);
                     Assert.Contains(w.Data.ProjectFileName, w.Form.Text);
 
                     ToolStripMenuItem recent = w.Menu("menuFileRecent");
@@ -282,8 +286,12 @@ namespace InformationManager.Tests.Win
                     Assert.Equal("# A", File.ReadAllText(w.Folder("B", "A", "index.md")));
                     Assert.Equal("B", w.Node("A").Parent.Text);
                     Assert.False(w.Menu("menuPastePage").Enabled);
+                    // The move drops the page in the editor; the tree marks no page either.
+                    Assert.Null(w.Tree.SelectedNode);
+                    Assert.Null(w.Data.SelectedNode);
 
                     w.Select("B");
+                    Assert.Same(w.Page("B"), w.Data.SelectedNode);
                     w.Menu("menuCopyPage").PerformClick();
                     // A page cannot go into itself.
                     Assert.False(w.Form.PastePage(w.Page("B")));
@@ -313,6 +321,7 @@ namespace InformationManager.Tests.Win
                     Assert.True(Directory.Exists(w.Folder("A", "B")));
                     Assert.False(Directory.Exists(w.Folder("B")));
                     Assert.Equal("A", w.Node("B").Parent.Text);
+                    Assert.Equal(w.Data.SelectedNode?.Id, w.Tree.SelectedNode?.Tag as string);
                 }
             });
         }
@@ -347,6 +356,12 @@ namespace InformationManager.Tests.Win
 
                     Assert.Equal(new[] { "photo.png" }, w.FileList());
                     Assert.False(File.Exists(w.Folder("A", "photo1.png")));
+
+                    // With "Optimize file names" on, a name with special characters is offered web-safe.
+                    w.Data.GeneralSettings.OptimizeFileNames = true;
+                    UiDriver.When<OptimizeFileNameDialog>(dlg => UiDriver.Field<Button>(dlg, "buttonOK").PerformClick());
+                    w.Form.AddFiles(w.Page("A"), new[] { w.MakeFile("my photo.png") });
+                    Assert.True(File.Exists(w.Folder("A", "my_photo.png")));
                 }
             });
         }
