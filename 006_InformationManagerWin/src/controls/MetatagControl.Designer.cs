@@ -104,6 +104,7 @@ namespace InformationManagerWin.controls
             resources.ApplyResources(this.checkBoxChmFolder, "checkBoxChmFolder");
             this.checkBoxChmFolder.Name = "checkBoxChmFolder";
             this.checkBoxChmFolder.UseVisualStyleBackColor = true;
+            this.checkBoxChmFolder.CheckedChanged += new System.EventHandler(this.helpSettings_Changed);
             // 
             // groupBoxHelpID
             // 
@@ -117,6 +118,7 @@ namespace InformationManagerWin.controls
             resources.ApplyResources(this.edtHelpId, "edtHelpId");
             this.edtHelpId.Name = "edtHelpId";
             this.edtHelpId.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.edtHelpId_KeyPress);
+            this.edtHelpId.TextChanged += new System.EventHandler(this.helpSettings_Changed);
             // 
             // groupBoxFormat
             // 

@@ -537,6 +537,11 @@ namespace InformationManagerWin.controls
             MetatagControlChanged?.Invoke(this, e);
         }
 
+        private void helpSettings_Changed(object sender, System.EventArgs e)
+        {
+            MetatagControlChanged?.Invoke(this, e);
+        }
+
         /// <summary>
         /// Allows digits, control characters and '.', so dotted IDs such as 12.3 can be typed. Like
         /// the expires filter it covers typed keys only, so HelpId can still receive any text

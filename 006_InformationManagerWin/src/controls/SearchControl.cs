@@ -244,12 +244,12 @@ namespace InformationManagerWin.controls {
         }
 
         /// <summary>
-        /// Replaces one match at atIndex only when the text there equals the search text exactly
-        /// (ordinal, case-sensitive). Substring throws if atIndex plus the search length runs past
-        /// the end.
+        /// Replaces one match at atIndex only when the text there equals the search text, ignoring
+        /// case as the editor's search does. Substring throws if atIndex plus the search length
+        /// runs past the end.
         /// </summary>
         public string replace(string text, int atIndex) {
-            if (text.Substring(atIndex, this.textBoxSearch.Text.Length) == this.textBoxSearch.Text) {
+            if (string.Equals(text.Substring(atIndex, this.textBoxSearch.Text.Length), this.textBoxSearch.Text, StringComparison.OrdinalIgnoreCase)) {
                 text = text.Remove(atIndex, this.textBoxSearch.Text.Length);
                 text = text.Insert(atIndex, this.textBoxReplace.Text);
             }

@@ -33,6 +33,7 @@ namespace InformationManager.Tests.Editor
                 _metatagControl = Meta;
                 _checkBoxDraft = Draft;
                 _labelTitle = Title;
+                Meta.MetatagControlChanged += (sender, e) => UpdateModel();
             }
 
             public override void UpdateNodeSelection() { UpdateCommonControls(); }
@@ -59,6 +60,7 @@ namespace InformationManager.Tests.Editor
                 // One match is replaced only where the text still is the search text.
                 Assert.Equal("bbb-a", search.replace("a-a", 0));
                 Assert.Equal("a-a", search.replace("a-a", 1));
+                Assert.Equal("bbb-a", search.replace("A-a", 0));
 
                 search.SearchText = "";
                 Assert.Empty(search.indexesOfSearchText("abc", System.StringComparison.Ordinal));
@@ -79,10 +81,11 @@ namespace InformationManager.Tests.Editor
                 editor.Draft.Checked = true;
                 editor.Meta.TextTitle = "Help page";
                 editor.Meta.ChkNoIndex = true;
-                editor.Meta.HelpId = "20";
-                editor.Meta.ChmDirectory = true;
                 editor.Meta.TextExpires = "3600";
                 editor.UpdateModel();
+                // Help ID and CHM folder reach the page through the tab's change event alone.
+                editor.Meta.HelpId = "20";
+                editor.Meta.ChmDirectory = true;
                 p.Logic.SaveSelectedNode("# Help");
 
                 NodeSettings saved = new NodeSettings(page);
