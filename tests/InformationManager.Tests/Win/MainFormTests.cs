@@ -683,6 +683,27 @@ namespace InformationManager.Tests.Win
         }
 
         [Fact]
+        public void TextsComeInTheLanguageOfTheUICulture()
+        {
+            UiDriver.Run(() =>
+            {
+                Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("de");
+                using (StartupDialog dlg = new StartupDialog())
+                {
+                    Assert.Equal("Neues Projekt...", UiDriver.Field<Button>(dlg, "buttonNew").Text);
+                }
+                Assert.Equal("Fehler", AppResources.MainForm_Error);
+
+                Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("en");
+                using (StartupDialog dlg = new StartupDialog())
+                {
+                    Assert.Equal("New project...", UiDriver.Field<Button>(dlg, "buttonNew").Text);
+                }
+                Assert.Equal("Error", AppResources.MainForm_Error);
+            });
+        }
+
+        [Fact]
         public void UrlIsTakenFromTheClipboardOnlyWhenItIsOne()
         {
             UiDriver.Run(() =>
