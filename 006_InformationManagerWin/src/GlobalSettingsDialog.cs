@@ -706,7 +706,7 @@ namespace InformationManagerWin
         // ****************************************************************************
         private void btnTest_Click(object sender, EventArgs e)
         {
-            
+            this.usrCntrFTPSet.TestConnection();
         }
 
         private void chkSynchronize_CheckedChanged(object sender, EventArgs e)

@@ -1,6 +1,7 @@
 using System.Drawing;
 using System.Windows.Forms;
 using FTP.Logic;
+using FTP.Resources;
 
 namespace FTP.Controls
 {
@@ -55,6 +56,25 @@ namespace FTP.Controls
             setting.SSLTLSEncryption = CheckboxEncryption.Checked;
             setting.SFTP = CheckboxSFTP.Checked;
             setting.NumThreads = (uint)ComboboxNumThreads.SelectedItem;
+        }
+
+        /// <summary>
+        /// Tests the connection with the values now in the fields (not yet saved anywhere) and
+        /// tells the user the result.
+        /// </summary>
+        public bool TestConnection()
+        {
+            FTPSetting setting = new FTPSetting();
+            updateSetting(setting);
+            string message;
+            if (setting.CheckConnection(out message))
+            {
+                MessageBox.Show(this, FTPResources.ConnectionTestPositive, FTPResources.ConnectionTest, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return true;
+            }
+            MessageBox.Show(this, FTPResources.ConnectionTestNegative1 + '\n' + FTPResources.ConnectionTestNegative2 + "\n[" + message + "]",
+                FTPResources.ConnectionTest, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            return false;
         }
 
         private void CheckboxPassword_CheckedChanged(object sender, System.EventArgs e)

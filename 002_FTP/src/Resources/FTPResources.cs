@@ -48,6 +48,12 @@ namespace FTP.Resources {
             }
         }
 
+        internal static string ConnectionTestPositive {
+            get {
+                return ResourceManager.GetString("ConnectionTestPositive", resourceCulture);
+            }
+        }
+
         internal static string FTPUpload_Error {
             get {
                 return ResourceManager.GetString("FTPUpload_Error", resourceCulture);

@@ -61,6 +61,7 @@ namespace InformationManagerWin.controls {
             // 
             resources.ApplyResources(this.placeHolderNew, "placeHolderNew");
             this.placeHolderNew.Name = "placeHolderNew";
+            this.placeHolderNew.Click += new System.EventHandler(this.placeHolderNew_Click);
             // 
             // placeholderDelete
             // 

@@ -45,6 +45,24 @@ namespace InformationManagerWin.controls {
         }
 
         /// <summary>
+        /// Adds a placeholder that the user describes in PlaceholderDialog; its ID, which
+        /// the template names in an HTML comment, is its name.
+        /// </summary>
+        private void placeHolderNew_Click(object sender, EventArgs e)
+        {
+            PlaceholderData phData = new PlaceholderData();
+            using (PlaceholderDialog dlg = new PlaceholderDialog(phData))
+            {
+                if (dlg.ShowDialog() == DialogResult.OK)
+                {
+                    phData.ID = phData.Name;
+                    _logic.PlaceHolders.Add(phData);
+                    RefreshPlaceholders();
+                }
+            }
+        }
+
+        /// <summary>
         /// Rebuilds every row from _logic.PlaceHolders; each row keeps its PlaceholderData in Tag,
         /// which the edit, delete and selection handlers read back.
         /// </summary>

@@ -30,6 +30,28 @@ namespace InformationManager.Tests.FtpTests
         }
 
         [Fact]
+        public void SettingsPanelTestsTheConnectionInItsFieldsAndTellsTheResult()
+        {
+            InformationManager.Tests.Win.UiDriver.Run(() =>
+            {
+                using (FTP.Controls.UsrCntrFTPSettings panel = new FTP.Controls.UsrCntrFTPSettings())
+                {
+                    panel.updateControl(_server.Setting("check"));
+                    string success = null;
+                    InformationManager.Tests.Win.UiDriver.WhenMessageBox("OK", (caption, text) => success = text);
+                    Assert.True(panel.TestConnection());
+
+                    panel.TextboxPasswort.Text = "wrong";
+                    string refusal = null;
+                    InformationManager.Tests.Win.UiDriver.WhenMessageBox("OK", (caption, text) => refusal = text);
+                    Assert.False(panel.TestConnection());
+                    Assert.NotEqual(success, refusal);
+                    Assert.Contains("530", refusal);
+                }
+            });
+        }
+
+        [Fact]
         public void FolderUploadSendsAllFilesAndTheSecondRunOnlyTheChangedOne()
         {
             FTPSetting s = _server.Setting("site");

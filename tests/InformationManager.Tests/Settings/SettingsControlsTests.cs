@@ -116,6 +116,15 @@ namespace InformationManager.Tests.Settings
                         UiDriver.Field<ToolStripButton>(component, "placeholderDelete").PerformClick();
                         Assert.DoesNotContain(list.Items.Cast<ListViewItem>(), i => i.Text == "<!--footer-->");
 
+                        UiDriver.When<PlaceholderDialog>(dlg =>
+                        {
+                            UiDriver.Field<TextBox>(dlg, "textBoxName").Text = "phone";
+                            UiDriver.Field<TextBox>(dlg, "textBoxContent").Text = "555-0100";
+                            UiDriver.Field<Button>(dlg, "buttonOK").PerformClick();
+                        });
+                        UiDriver.Field<ToolStripButton>(component, "placeHolderNew").PerformClick();
+                        Assert.Contains(list.Items.Cast<ListViewItem>(), i => i.Text == "<!--phone-->");
+
                         // Nothing reaches the project before the dialog's OK.
                         Assert.Equal("My website", p.Data.Design.Placeholders.First(ph => ph.ID == "sitetitle").Content);
                         component.DlgToModel();
@@ -127,6 +136,7 @@ namespace InformationManager.Tests.Settings
                 p.Logic.SaveProject();
                 p.Logic.LoadProject(p.File);
                 Assert.Equal("Handbook", p.Data.Design.Placeholders.First(ph => ph.ID == "sitetitle").Content);
+                Assert.Equal("Call 555-0100", InformationManagerLogic.MarkdownGenerator.InsertPlaceHolders("Call <!--phone-->"));
             }
         }
     }
