@@ -62,10 +62,18 @@ namespace ICSharpCode.AvalonEdit
             }
         }
 
+        /// <summary>
+        /// A text set here starts a new undo history, with the caret at the start.
+        /// </summary>
         public string Text
         {
             get { return Document.Text; }
-            set { Document.Text = value; }
+            set
+            {
+                Document.Text = value;
+                Document.UndoStack.ClearAll();
+                CaretOffset = 0;
+            }
         }
 
         public IHighlightingDefinition SyntaxHighlighting { get; set; }
@@ -137,12 +145,22 @@ namespace ICSharpCode.AvalonEdit
         }
 
         /// <summary>
-        /// The line and column under a point given relative to the editor; null off the text.
+        /// The line and column under a point given relative to the editor; beside a line's text or
+        /// on an empty line the nearest position on that line; null below or above the text.
         /// </summary>
         public TextViewPosition? GetPositionFromPoint(Point point)
         {
             Point inArea = TranslatePoint(point, TextArea);
             int index = TextArea.GetCharacterIndexFromPoint(inArea, false);
+            for (int line = TextArea.GetFirstVisibleLineIndex(); index < 0 && line >= 0 && line <= TextArea.GetLastVisibleLineIndex(); line++)
+            {
+                Rect start = TextArea.GetRectFromCharacterIndex(TextArea.GetCharacterIndexFromLineIndex(line));
+                if (inArea.Y >= start.Top && inArea.Y < start.Bottom)
+                {
+                    DocumentLine documentLine = Document.GetLineByNumber(line + 1);
+                    index = inArea.X < start.Left ? documentLine.Offset : documentLine.EndOffset;
+                }
+            }
             if (index < 0)
             {
                 return null;

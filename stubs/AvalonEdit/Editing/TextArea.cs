@@ -34,7 +34,7 @@ namespace ICSharpCode.AvalonEdit.Editing
             CommandBindings.Add(new CommandBinding(ApplicationCommands.Copy, (s, e) => Copy(), (s, e) => e.CanExecute = SelectionLength > 0));
             CommandBindings.Add(new CommandBinding(ApplicationCommands.Cut, (s, e) => Cut(), (s, e) => e.CanExecute = SelectionLength > 0));
             CommandBindings.Add(new CommandBinding(ApplicationCommands.Undo, (s, e) => Document.UndoStack.Undo(), (s, e) => e.CanExecute = Document.UndoStack.CanUndo));
-            CommandBindings.Add(new CommandBinding(ApplicationCommands.Redo, (s, e) => { }, (s, e) => e.CanExecute = false));
+            CommandBindings.Add(new CommandBinding(ApplicationCommands.Redo, (s, e) => Document.UndoStack.Redo(), (s, e) => e.CanExecute = Document.UndoStack.CanRedo));
             CommandBindings.Add(new CommandBinding(AvalonEditCommands.IndentSelection, (s, e) => IndentSelection()));
 
             Document = new TextDocument();
