@@ -4,7 +4,9 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Xml;
+using FTP.Controls;
 using FTP.Logic;
+using InformationManager.Tests.Win;
 using Xunit;
 
 namespace InformationManager.Tests.FtpTests
@@ -32,18 +34,18 @@ namespace InformationManager.Tests.FtpTests
         [Fact]
         public void SettingsPanelTestsTheConnectionInItsFieldsAndTellsTheResult()
         {
-            InformationManager.Tests.Win.UiDriver.Run(() =>
+            UiDriver.Run(() =>
             {
-                using (FTP.Controls.UsrCntrFTPSettings panel = new FTP.Controls.UsrCntrFTPSettings())
+                using (UsrCntrFTPSettings panel = new UsrCntrFTPSettings())
                 {
                     panel.updateControl(_server.Setting("check"));
                     string success = null;
-                    InformationManager.Tests.Win.UiDriver.WhenMessageBox("OK", (caption, text) => success = text);
+                    UiDriver.WhenMessageBox("OK", (caption, text) => success = text);
                     Assert.True(panel.TestConnection());
 
                     panel.TextboxPasswort.Text = "wrong";
                     string refusal = null;
-                    InformationManager.Tests.Win.UiDriver.WhenMessageBox("OK", (caption, text) => refusal = text);
+                    UiDriver.WhenMessageBox("OK", (caption, text) => refusal = text);
                     Assert.False(panel.TestConnection());
                     Assert.NotEqual(success, refusal);
                     Assert.Contains("530", refusal);
