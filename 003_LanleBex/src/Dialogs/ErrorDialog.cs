@@ -35,9 +35,9 @@ namespace LanleBex.Dialogs
 
         public static void Show(string errorMessage, string internalInformation)
         {
-            ErrorDialog dlg = new ErrorDialog(errorMessage, internalInformation, null);
             // ShowDialog blocks the caller until the user closes the dialog.
-            dlg.ShowDialog();
+            using (ErrorDialog dlg = new ErrorDialog(errorMessage, internalInformation, null))
+                dlg.ShowDialog();
         }
 
         /// <summary>
@@ -46,8 +46,8 @@ namespace LanleBex.Dialogs
         /// </summary>
         public static void Show(string errorMessage, string internalInformation, IAction contactAction)
         {
-            ErrorDialog dlg = new ErrorDialog(errorMessage, internalInformation, contactAction);
-            dlg.ShowDialog();
+            using (ErrorDialog dlg = new ErrorDialog(errorMessage, internalInformation, contactAction))
+                dlg.ShowDialog();
         }
 
         private void buttonOK_Click(object sender, EventArgs e)
@@ -64,6 +64,8 @@ namespace LanleBex.Dialogs
         private void buttonCopyErrorMessage_Click(object sender, EventArgs e)
         {
             // Clipboard.SetText must run on the STA UI thread and throws on null or empty text.
+            if (textBoxLog.Text.Length == 0)
+                return;
             Clipboard.SetText(textBoxLog.Text);
             // Tells the user that the details were copied.
             MessageBox.Show(Resource.ErrorDialog_Copy_Header, Resource.ErrorDialog_Copy, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);

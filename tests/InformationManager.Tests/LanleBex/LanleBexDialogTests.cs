@@ -192,10 +192,11 @@ namespace InformationManager.Tests.LanleBexTests
             return null;
         }
 
-        [Fact]
-        public void ErrorDialogShowsTheErrorAndCopiesItsDetails()
+        [Theory]
+        [InlineData("System.IO.IOException: disk full\n   at Save()")]
+        [InlineData("")]
+        public void ErrorDialogShowsTheErrorAndCopiesItsDetails(string details)
         {
-            string details = "System.IO.IOException: disk full" + Environment.NewLine + "   at Save()";
             UiDriver.Run(() =>
             {
                 List<string> captions = new List<string>();
@@ -224,8 +225,10 @@ namespace InformationManager.Tests.LanleBexTests
                 Assert.Equal("Saving failed", header);
                 Assert.Equal(details, log);
                 Assert.False(contactShown);
-                Assert.Equal(new[] { Resource.ErrorDialog_Copy }, captions);
-                Assert.Equal(details, clipboard);
+                // Without details there is nothing to copy and nothing to tell.
+                Assert.Equal(details.Length > 0 ? new[] { Resource.ErrorDialog_Copy } : new string[0], captions);
+                if (details.Length > 0)
+                    Assert.Equal(details, clipboard);
             });
         }
 

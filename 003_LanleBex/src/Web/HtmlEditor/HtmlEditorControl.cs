@@ -163,10 +163,11 @@ namespace LanleBex.Web.HtmlEditor {
             } catch { }
         }
         private void buttonFontColor_Click(object sender, EventArgs e) {
-            ColorDialog dlg = new ColorDialog();
-            if (dlg.ShowDialog() == DialogResult.OK) {
-                String color = Logic.Web.HtmlColors.FromColor(dlg.Color);
-                webBrowser.Document.ExecCommand("ForeColor", false, color);
+            using (ColorDialog dlg = new ColorDialog()) {
+                if (dlg.ShowDialog() == DialogResult.OK) {
+                    String color = Logic.Web.HtmlColors.FromColor(dlg.Color);
+                    webBrowser.Document.ExecCommand("ForeColor", false, color);
+                }
             }
         }
 
