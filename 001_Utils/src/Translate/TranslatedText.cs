@@ -13,8 +13,8 @@ namespace Utils.Translate
         {
             foreach (TextItem item in _items)
             {
-                // The first match wins, so a language added twice always returns its earlier text;
-                // an unknown language yields the literal "error".
+                // The first match wins, so a language loaded twice returns its earlier text (SetText
+                // replaces it); an unknown language yields the literal "error".
                 if (item.Lang == lang)
                 {
                     return item.Text;
@@ -28,6 +28,7 @@ namespace Utils.Translate
         {
             TextItem item = new TextItem(content, lang);
 
+            _items.RemoveAll(i => i.Lang == lang);
             _items.Add(item);
         }
 
