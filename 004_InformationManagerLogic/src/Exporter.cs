@@ -157,6 +157,12 @@ namespace InformationManagerLogic
             
             GenerateOutputEntity(_project.Root);
 
+            // A cancelled export writes no partial sitemap and announces no success.
+            if (CancellationPending)
+            {
+                return;
+            }
+
             if (xmlStringBuilder != null)
             {
                 xmlStringBuilder.Append("</urlset>");

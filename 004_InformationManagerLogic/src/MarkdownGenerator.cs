@@ -186,30 +186,31 @@ namespace InformationManagerLogic
                         second = _meta.Time.Second.ToString();
 
 
-                        // Only whole hours of the base offset are used, so a +05:30 zone gives
-                        // "+05:00", and daylight saving is not applied.
-                        TimeSpan utc_jetzt = TimeZoneInfo.Local.BaseUtcOffset;
+                        // The offset in force at the page's date and time, daylight saving and
+                        // half hours included, so a +05:30 zone gives "+05:30".
+                        TimeSpan utc_jetzt = TimeZoneInfo.Local.GetUtcOffset(_meta.Date.Date + _meta.Time.TimeOfDay);
+                        String tsMinutes = ":" + Math.Abs(utc_jetzt.Minutes).ToString("00");
 
                         if (utc_jetzt.Hours >= 0)
                         {
                             if (utc_jetzt.Hours > 9)
                             {
-                                ts = "+" + utc_jetzt.Hours.ToString() + ":00";
+                                ts = "+" + utc_jetzt.Hours.ToString() + tsMinutes;
                             }
                             else
                             {
-                                  ts = "+0" + utc_jetzt.Hours.ToString() + ":00";
+                                  ts = "+0" + utc_jetzt.Hours.ToString() + tsMinutes;
                             }
                         }
                         else
                         {
                             if (utc_jetzt.Hours < -9)
                             {
-                                ts = "-" + (-utc_jetzt.Hours).ToString() + ":00"; 
+                                ts = "-" + (-utc_jetzt.Hours).ToString() + tsMinutes; 
                             }
                             else
                             {
-                                ts = "-0" + (-utc_jetzt.Hours).ToString() + ":00"; 
+                                ts = "-0" + (-utc_jetzt.Hours).ToString() + tsMinutes; 
                             }
                         }
 

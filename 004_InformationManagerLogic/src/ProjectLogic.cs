@@ -112,8 +112,10 @@ namespace InformationManagerLogic
 
             _projectData.NotifyObservers(new Notification(Notification.Type.ProjectChanged, null));
 
-            // A new watcher is created on every load; the earlier one is not disposed here and
-            // keeps raising events.
+            // A new watcher is created on every load; the earlier one is disposed first so it
+            // stops raising events.
+            if (_watcher != null)
+                _watcher.Dispose();
             _watcher = new FileSystemWatcher();
 
             _watcher.IncludeSubdirectories = true;
@@ -598,8 +600,7 @@ namespace InformationManagerLogic
                 _projectData.NotifyObservers(new Notification(Notification.Type.NodeMoved, null));
                 _projectData.NotifyObservers(new Notification(Notification.Type.NodeSelected, null));
 
-                 // Returns false even after a successful move.
-                 return false;
+                 return true;
              }
             return false;
         }

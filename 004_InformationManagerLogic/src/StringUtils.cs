@@ -15,14 +15,14 @@ namespace InformationManagerLogic
         {
             int word_count = 0;
             // Counts whitespace followed by a letter, digit or punctuation, then adds one for the
-            // first word when the text has more than 2 characters; for example "a b" gives 2.
+            // first word when the text is not empty; for example "a b" gives 2.
             for (int i = 1; i < s.Length; i++)
             {
                 if (Char.IsWhiteSpace(s[i - 1]))
                     if (Char.IsLetterOrDigit(s[i]) || Char.IsPunctuation(s[i]))
                         word_count++;
             }
-            if (s.Length > 2)
+            if (s.Length > 0)
                 word_count++;
             return word_count;
 
@@ -38,9 +38,11 @@ namespace InformationManagerLogic
             s = s.Replace("ö", "oe");
             s = s.Replace("ä", "ae");
             s = s.Replace("ß", "ss");
+            s = s.Replace("Ü", "Ue");
+            s = s.Replace("Ö", "Oe");
+            s = s.Replace("Ä", "Ae");
             
-            // For example "Über Uns!" becomes "Ueber_Uns"; since only lowercase ü, ö and ä are
-            // replaced, Ü is removed and gives "ber_Uns".
+            // For example "Über Uns!" becomes "Ueber_Uns".
             s= Regex.Replace(s, @"[^0-9a-zA-Z_.]+", ""); //removes everything except 0-9, A-Z, a-z, _ and .
             return s;
         }

@@ -70,6 +70,12 @@ namespace InformationManagerLogic.CHM
 			// Generate all the nodes, TOC, Index
 			GenerateOutputEntity(_project.Root, _template);
 
+			// A cancelled export compiles no partial help file and announces no success.
+			if (CancellationPending)
+			{
+				return;
+			}
+
 			// Create the project file
 			ReportProgress(75, InformationManagerLogic.LogicRes.CHMExporter_CreatingMetaData);
 			CreateProjectData();
@@ -300,8 +306,8 @@ namespace InformationManagerLogic.CHM
 			link = link.Replace(@"\", "/");
 			string str = "";
 			str = str + "<LI><OBJECT type=\"text/sitemap\">" + Environment.NewLine;
-			// The label goes into the attribute as it is, so a quote in a label ends the value
-			// early.
+			// The label is escaped, so a quote or angle bracket in it stays inside the value.
+			label = label.Replace("&", "&amp;").Replace("\"", "&quot;").Replace("<", "&lt;").Replace(">", "&gt;");
 			str = str + "<param name=\"Name\" value=\"" + label + "\">" + Environment.NewLine;
 			str = str + "<param name=\"Local\" value=\"" + link + "\">" + Environment.NewLine;
 			str = str + "</OBJECT>" + Environment.NewLine;

@@ -68,6 +68,12 @@ namespace InformationManagerLogic.Export
             // The template is taken from the global ProjectLogic instance, not from _project.
             GenerateOutputEntity(_project.Root, ProjectLogic.Instance.ProjectData.Design.Template);
 
+            // A cancelled export writes no partial sitemap and announces no success.
+            if (CancellationPending)
+            {
+                return;
+            }
+
             if (xmlStringBuilder != null) {
                 xmlStringBuilder.Append("</urlset>");
                 // The filename is joined with a backslash, so this path is written in Windows

@@ -36,11 +36,11 @@ namespace InformationManagerLogic.HelpExport
             string dest2 = Path.Combine(targetPath, "content");
             dest2 = Path.Combine(dest2, "settings.ini");
 
-            // A copy failure, such as the viewer already existing at the target, is ignored, and
-            // the settings file is still written.
+            // An older viewer at the target is replaced; a copy failure, such as a missing viewer,
+            // is ignored, and the settings file is still written.
             try
             {
-                File.Copy(source, dest);
+                File.Copy(source, dest, true);
             }
             catch 
             {

@@ -76,9 +76,8 @@ namespace InformationManagerLogic.Images
             _texte = texte;
 
             _text = "";
-            // The count is read before the null check below, so a null list throws here and that
-            // check never sees null.
-            _txtnumber = _texte.Count.ToString();
+            // A null list counts as none.
+            _txtnumber = (_texte != null ? _texte.Count : 0).ToString();
 
             _fontText = new Font(FontFamily.GenericSansSerif, 10);
             _fontNumber = new Font(FontFamily.GenericSansSerif, 8, FontStyle.Bold);

@@ -65,9 +65,10 @@ namespace InformationManagerLogic.Images
         /// </summary>
         public void SaveImage(Image img, string fileName, Size sz)
         {
+            Image resized = null;
             if (img.Width != sz.Width || img.Height != sz.Height)
             {
-                img = ResizeImage(img, sz);
+                img = resized = ResizeImage(img, sz);
             }
             
             if (Path.GetExtension(fileName).Equals(".png", StringComparison.InvariantCultureIgnoreCase))
@@ -79,7 +80,11 @@ namespace InformationManagerLogic.Images
             {
                 img.Save(fileName, System.Drawing.Imaging.ImageFormat.Jpeg);
             }
-      
+
+            if (resized != null)
+            {
+                resized.Dispose();
+            }
         }
 
         public Image ResizeImage(Image imgToResize, Size size)

@@ -670,7 +670,7 @@ namespace InformationManager.Tests.Win
                     });
                     string added = OptimizeFileNameLogic.OptimizeFileNameAndAdd(source, p.Logic);
 
-                    Assert.Equal("ber_mein_Bild_1.png", proposed);
+                    Assert.Equal("Ueber_mein_Bild_1.png", proposed);
                     Assert.Equal(proposed, added);
                     Assert.True(File.Exists(p.Folder("A", added)));
 

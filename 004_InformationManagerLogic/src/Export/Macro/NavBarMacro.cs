@@ -34,7 +34,7 @@ namespace InformationManagerLogic.Export.Macro
                 // label is empty.
                 if (target.Parent != null && target.Label != "")
                 {
-                    currentLevel.AppendLine("<li role=\"presentation\"><a href=\"../index.html\">..</a></li>");
+                    currentLevel.AppendLine("<li role=\"presentation\"><a href=\"" + tmpPath + "../index.html\">..</a></li>");
                 }
 
                 foreach (var childNode in target.Children)
