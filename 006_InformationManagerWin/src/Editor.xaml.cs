@@ -562,6 +562,7 @@ namespace InformationManagerWin
 
         private void ShowCompletionWindowForHTMLTags(bool isFirstLetterEntered)
         {
+            ComplitionWindowClose();
             completionWindow = new CompletionWindow(AvalonEditor.TextArea);
             if (isFirstLetterEntered)
             {
@@ -591,6 +592,7 @@ namespace InformationManagerWin
 
         private void ShowCompletionWindowForAttributes(bool isFirstLetterEntered)
         {
+            ComplitionWindowClose();
             completionWindow = new CompletionWindow(AvalonEditor.TextArea);
             if (isFirstLetterEntered)
             {
@@ -615,6 +617,7 @@ namespace InformationManagerWin
 
         private void ShowCompletionWindowForAttributesValues(bool isFirstLetterEntered)
         {
+            ComplitionWindowClose();
             completionWindow = new CompletionWindow(AvalonEditor.TextArea);
             if (isFirstLetterEntered)
             {
@@ -843,7 +846,9 @@ namespace InformationManagerWin
         private void GetSourcesFiles()
         {
             // Precondition: IsWithinHTMLTag and the attribute lookup have just set currentHTMLTag
-            // and currentAttr.
+            // and currentAttr. File names an earlier node left in the shared list are dropped
+            // first.
+            currentAttr.ValueList.RemoveAll(v => v.Type == TagType.NodeFileList);
             if (_logic.ProjectData.SelectedNode.Files.Count > 0)
             {
                 List<AutoFillAttributeValue> newList = new List<AutoFillAttributeValue>(_logic.ProjectData.SelectedNode.Files.Count);
@@ -906,8 +911,8 @@ namespace InformationManagerWin
                 if (newList?.Count > 0)
                 {
                     // ValueList belongs to the shared attribute object, so the project files
-                    // replace its values for every later lookup. When no file matches, the list is
-                    // left as it was.
+                    // replace its values for every later lookup. When no file matches, the list
+                    // keeps its other values.
                     currentAttr.ValueList.Clear();
                     currentAttr.ValueList.AddRange(newList);
                 }

@@ -58,6 +58,7 @@ namespace InformationManagerWin
             // keeps this in step afterwards.
             this.chkFTPAutoDelete.Enabled = _logic.ProjectData.FTPSettings.Synchronize;
             this.lblAutoDelete.Enabled = _logic.ProjectData.FTPSettings.Synchronize;
+            this.chkFTPOpenWebsite.Checked = _logic.ProjectData.FTPSettings.OpenWebsite;
             // This must run after the URL text box is filled, because it checks whether the URL is
             // valid to decide if "open website" can be enabled.
             this.handleOpenWebsiteCheckBox();
@@ -478,9 +479,11 @@ namespace InformationManagerWin
         {
             if (this.textBoxSettingsURL.IsUrlValid)
             {
-                // The saved choice is only restored while the URL is valid. Otherwise the box is
+                // The saved choice is restored only when the box was forced off for an invalid URL;
+                // while it stays enabled the user's choice is kept. With an invalid URL the box is
                 // forced off and disabled, so pressing OK stores false.
-                this.chkFTPOpenWebsite.Checked = _logic.ProjectData.FTPSettings.OpenWebsite;
+                if (!this.chkFTPOpenWebsite.Enabled)
+                    this.chkFTPOpenWebsite.Checked = _logic.ProjectData.FTPSettings.OpenWebsite;
                 this.chkFTPOpenWebsite.Enabled = true;
             }
             else

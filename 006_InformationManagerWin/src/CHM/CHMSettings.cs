@@ -143,38 +143,42 @@ namespace InformationManagerWin.CHM
 
         private void buttonConfigSize_Click(object sender, EventArgs e)
         {
-            WindowsPositionerDialog dlg = new WindowsPositionerDialog();
-            dlg.Top = Convert.ToInt32(edtTop.Value);
-            dlg.Left = Convert.ToInt32(edtLeft.Value);
-            dlg.Width = Convert.ToInt32(edtWidth.Value);
-            dlg.Height = Convert.ToInt32(edtHeight.Value);
-            if (dlg.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+            using (WindowsPositionerDialog dlg = new WindowsPositionerDialog())
             {
-                int iTop = dlg.Top;
-                int iLeft = dlg.Left;
-                int iWidth = dlg.Width;
-                int iHeight = dlg.Height;
+                dlg.Top = Convert.ToInt32(edtTop.Value);
+                dlg.Left = Convert.ToInt32(edtLeft.Value);
+                dlg.Width = Convert.ToInt32(edtWidth.Value);
+                dlg.Height = Convert.ToInt32(edtHeight.Value);
+                if (dlg.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                {
+                    int iTop = dlg.Top;
+                    int iLeft = dlg.Left;
+                    int iWidth = dlg.Width;
+                    int iHeight = dlg.Height;
 
-                // A window placed partly off-screen gives negative coordinates. They are raised to
-                // 0, the Minimum of edtTop and edtLeft.
-                if (iTop < 0) iTop = 0;
-                if (iLeft < 0) iLeft = 0;
-                if (iWidth < 0) iWidth = 0;
-                if (iHeight < 0) iHeight = 0;
+                    // A window placed partly off-screen gives negative coordinates. They are raised to
+                    // 0, the Minimum of edtTop and edtLeft.
+                    if (iTop < 0) iTop = 0;
+                    if (iLeft < 0) iLeft = 0;
+                    if (iWidth < 0) iWidth = 0;
+                    if (iHeight < 0) iHeight = 0;
 
-                edtLeft.Value = iLeft;
-                edtTop.Value = iTop;
-                edtWidth.Value = iWidth;
-                edtHeight.Value = iHeight;
+                    edtLeft.Value = iLeft;
+                    edtTop.Value = iTop;
+                    edtWidth.Value = iWidth;
+                    edtHeight.Value = iHeight;
+                }
             }
         }
 
         private void buttonMacro_Click(object sender, EventArgs e)
         {
-            MacroDialog dlg = new MacroDialog(MacroDialog.MODE.GLOBAL);
-            if (dlg.ShowDialog() == DialogResult.OK)
+            using (MacroDialog dlg = new MacroDialog(MacroDialog.MODE.GLOBAL))
             {
-                htmlSourceEditor.InsertText(dlg.SelectedMacro.GetTag());
+                if (dlg.ShowDialog() == DialogResult.OK)
+                {
+                    htmlSourceEditor.InsertText(dlg.SelectedMacro.GetTag());
+                }
             }
         }
 
@@ -202,16 +206,18 @@ namespace InformationManagerWin.CHM
 
         private void buttonImport_Click(object sender, EventArgs e)
         {
-            BootstrapThemeSelectionDlg dlg = new BootstrapThemeSelectionDlg(htmlSourceEditor.GetContent());
-            dlg.SelectedTemplateName = templateNameLabel.Text;
-
-            if (dlg.ShowDialog() == DialogResult.OK)
+            using (BootstrapThemeSelectionDlg dlg = new BootstrapThemeSelectionDlg(htmlSourceEditor.GetContent()))
             {
-                // The theme is set before the preview is regenerated, so the new preview uses it.
-                // The editor's HTML is left as it is.
-                _previewGenerator.ThemeName = dlg.SelectedTemplateName;
-                templateNameLabel.Text = dlg.SelectedTemplateName;
-                htmlSourceEditor.DoGeneratePreview();
+                dlg.SelectedTemplateName = templateNameLabel.Text;
+
+                if (dlg.ShowDialog() == DialogResult.OK)
+                {
+                    // The theme is set before the preview is regenerated, so the new preview uses it.
+                    // The editor's HTML is left as it is.
+                    _previewGenerator.ThemeName = dlg.SelectedTemplateName;
+                    templateNameLabel.Text = dlg.SelectedTemplateName;
+                    htmlSourceEditor.DoGeneratePreview();
+                }
             }
         }
 
@@ -227,10 +233,12 @@ namespace InformationManagerWin.CHM
 
         private void buttonStartPage_Click(object sender, EventArgs e)
         {
-            LinkDialog dlg = new LinkDialog(ProjectLogic.Instance.ProjectData.Root, true);
-            if (dlg.ShowDialog() == DialogResult.OK)
+            using (LinkDialog dlg = new LinkDialog(ProjectLogic.Instance.ProjectData.Root, true))
             {
-                textBoxStartPage.Text = dlg.Link;
+                if (dlg.ShowDialog() == DialogResult.OK)
+                {
+                    textBoxStartPage.Text = dlg.Link;
+                }
             }
         }
     }

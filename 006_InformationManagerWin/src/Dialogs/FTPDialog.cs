@@ -102,7 +102,9 @@ namespace InformationManagerWin.Dialogs
             // Upload starten
             if (this.isUploading == false)
             {
-                if (isFTPSettingsOK())
+                // A cancelled run whose worker has not yet ended blocks a new one, as its Done
+                // would reset this run.
+                if ((this._bgwFTPUpload == null || !this._bgwFTPUpload.IsBusy) && isFTPSettingsOK())
                 {
                     // Settings OK
                     this.isUploading = true;

@@ -2,6 +2,8 @@ using InformationManagerLogic.FileOperations;
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 namespace InformationManagerWin.Dialogs
@@ -165,10 +167,15 @@ namespace InformationManagerWin.Dialogs
         private void changeReferences()
         {
             string text = _editorControl.GetText();
+            // All names are replaced in one pass, so a reference already changed is not changed
+            // again by a later pair. A name counts only where no letter, digit, '_', '-' or '.'
+            // adjoins it, so "myphoto.jpg" stays when "photo.jpg" is renamed.
+            Dictionary<string, string> names = new Dictionary<string, string>();
             foreach (OldNewFilenames fn in _fileList)
             {
-                text = text.Replace(Path.GetFileName(fn.OldFilename), Path.GetFileName(fn.NewFilename));
+                names[Path.GetFileName(fn.OldFilename)] = Path.GetFileName(fn.NewFilename);
             }
+            text = Regex.Replace(text, @"(?<![\w.-])(?:" + string.Join("|", names.Keys.Select(Regex.Escape)) + @")(?![\w.-])", m => names[m.Value]);
             _editorControl.SetText(text);
         }
     }

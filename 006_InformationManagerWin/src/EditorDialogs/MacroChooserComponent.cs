@@ -102,7 +102,9 @@ namespace InformationManagerWin.EditorDialogs
                 {
                     try
                     {
+                        System.Drawing.Image oldImage = picture.Image;
                         picture.Image = new System.Drawing.Bitmap(name);
+                        oldImage?.Dispose();
                     }
                     catch (System.Exception)
                     {

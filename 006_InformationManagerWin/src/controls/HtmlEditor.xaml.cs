@@ -240,6 +240,7 @@ namespace InformationManagerWin.controls
         /// <param name="isFirstLetterEntered"></param>
         private void ShowCompletionWindowForHTMLTags(bool isFirstLetterEntered)
         {
+            ComplitionWindowClose();
             completionWindow = new CompletionWindow(AvalonEditor.TextArea);
             // The letter that triggered the list is already in the document. Moving the start back
             // one lets the list filter on that letter and replace it. Ctrl+Space opens with
@@ -263,6 +264,7 @@ namespace InformationManagerWin.controls
 
         private void ShowCompletionWindowForAttributes(bool isFirstLetterEntered)
         {
+            ComplitionWindowClose();
             completionWindow = new CompletionWindow(AvalonEditor.TextArea);
             if (isFirstLetterEntered)
                 completionWindow.StartOffset -= 1;
@@ -282,6 +284,7 @@ namespace InformationManagerWin.controls
 
         private void ShowCompletionWindowForAttributesValues(bool isFirstLetterEntered)
         {
+            ComplitionWindowClose();
             completionWindow = new CompletionWindow(AvalonEditor.TextArea);
             if (isFirstLetterEntered)
                 completionWindow.StartOffset -= 1;

@@ -46,10 +46,12 @@ namespace InformationManagerWin.controls
                 #region set XM syntax highlighting for xml editor
 
                 // Load our custom highlighting definition
-                XmlTextReader reader = new XmlTextReader(File.OpenRead(Path.Combine(GlobalFunctions.GetApplicationPath(), "syntax\\HTML-Mode.xshd")));
-                // Loaded only at run time, so the designer never reads the syntax file from the
-                // application folder.
-                htmlEditor.AvalonEditor.SyntaxHighlighting = HighlightingLoader.Load(reader, HighlightingManager.Instance);
+                using (XmlTextReader reader = new XmlTextReader(File.OpenRead(Path.Combine(GlobalFunctions.GetApplicationPath(), "syntax\\HTML-Mode.xshd"))))
+                {
+                    // Loaded only at run time, so the designer never reads the syntax file from the
+                    // application folder.
+                    htmlEditor.AvalonEditor.SyntaxHighlighting = HighlightingLoader.Load(reader, HighlightingManager.Instance);
+                }
 
                 #endregion
             }
@@ -106,13 +108,13 @@ namespace InformationManagerWin.controls
         /// <param name="text"></param>
         public void InsertText(string text)
         {
-            // Captured before Cut, which removes the selection through the clipboard; the
-            // selection began at pos, so pos still marks the insertion point afterwards.
+            // Captured before the selection is removed; the selection began at pos, so pos still
+            // marks the insertion point afterwards.
             int pos = htmlEditor.AvalonEditor.SelectionStart;
 
             if (htmlEditor.AvalonEditor.SelectionLength > 0)
             {
-                htmlEditor.AvalonEditor.Cut();
+                htmlEditor.AvalonEditor.Document.Remove(pos, htmlEditor.AvalonEditor.SelectionLength);
             }
 
             htmlEditor.AvalonEditor.Document.Insert(pos, text);

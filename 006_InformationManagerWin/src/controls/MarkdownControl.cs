@@ -78,14 +78,16 @@ namespace InformationManagerWin.controls
             {
                 // Skipped at design time, so the designer does not read the syntax file. The
                 // definition comes from syntax\Markdown.xshd under the application path.
-                var xmlReader = new XmlTextReader(File.OpenRead(Path.Combine(GlobalFunctions.GetApplicationPath(),
-                    @"syntax\" + "Markdown.xshd")));
-                // With no XmlResolver, DTDs and external entities named in the file are not
-                // fetched.
-                xmlReader.XmlResolver = null;
-                editorInput.AvalonEditor.SyntaxHighlighting =
+                using (var xmlReader = new XmlTextReader(File.OpenRead(Path.Combine(GlobalFunctions.GetApplicationPath(),
+                    @"syntax\" + "Markdown.xshd"))))
+                {
+                    // With no XmlResolver, DTDs and external entities named in the file are not
+                    // fetched.
+                    xmlReader.XmlResolver = null;
+                    editorInput.AvalonEditor.SyntaxHighlighting =
 
-                    HighlightingLoader.Load(xmlReader, HighlightingManager.Instance);
+                        HighlightingLoader.Load(xmlReader, HighlightingManager.Instance);
+                }
                 editorInput.AvalonEditor.Text = "";
 
                 editorInput.AvalonEditor.ShowLineNumbers = true;
@@ -619,12 +621,13 @@ namespace InformationManagerWin.controls
             {
                 try
                 {
-                    if(isSuccessfull) break;
                     webBrowserPreview.Source = new Uri(path);
                     
                 }
                 catch (Exception)
                 {
+                    // One retry after 500 ms; a second failure ends the loop.
+                    if(isSuccessfull) break;
                     isSuccessfull = true;
                     System.Threading.Thread.Sleep(500);
                     continue;
@@ -680,10 +683,10 @@ namespace InformationManagerWin.controls
             {
                 // The empty tag pair goes at the start of the caret's line.
                 InsertTextAtLineStart(start + end);
-                var curPos = editorInput.AvalonEditor.CaretOffset;
-                // Moves the caret back by the closing tag's length. When the caret ends up just
-                // after the inserted pair, this puts it between the two tags.
-                curPos = curPos - end.Length;
+                var curPos = editorInput.AvalonEditor.Document.GetLineByOffset(editorInput.AvalonEditor.CaretOffset).Offset;
+                // Moves the caret from the line start past the opening tag, so it lands between
+                // the two tags wherever it was in the line.
+                curPos = curPos + start.Length;
                 editorInput.AvalonEditor.CaretOffset = curPos;
             }
             else

@@ -265,8 +265,8 @@ namespace InformationManagerWin.controls {
         private void enableButtonsDependingOnSearchText() {
             if (this.textBoxSearch.Text.Length > 0) {
                 this.btnFindNext.Enabled = true;
-                this.btnReplaceNext.Enabled = true;
-                this.btnReplaceAll.Enabled = true;
+                this.btnReplaceNext.Enabled = this.textBoxReplace.Text.Length > 0;
+                this.btnReplaceAll.Enabled = this.textBoxReplace.Text.Length > 0;
             } else {
                 this.btnFindNext.Enabled = false;
                 this.btnReplaceNext.Enabled = false;

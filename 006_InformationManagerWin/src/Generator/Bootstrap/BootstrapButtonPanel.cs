@@ -58,11 +58,14 @@ namespace InformationManagerWin.Generator.Bootstrap
             {
                 linkDlg = new EditorDialogs.LinkDialog(InformationManagerLogic.ProjectLogic.Instance.ProjectData.SelectedNode);
             }
-            if (linkDlg.ShowDialog() == DialogResult.OK)
+            using (linkDlg)
             {
-                // Changed only on OK. This fires TextChanged and so refreshes the code and
-                // preview.
-                textURL.Text = linkDlg.Link;
+                if (linkDlg.ShowDialog() == DialogResult.OK)
+                {
+                    // Changed only on OK. This fires TextChanged and so refreshes the code and
+                    // preview.
+                    textURL.Text = linkDlg.Link;
+                }
             }
         }
 

@@ -54,10 +54,13 @@ namespace InformationManagerWin.Generator.Bootstrap
             {
                 linkDlg = new EditorDialogs.LinkDialog(InformationManagerLogic.ProjectLogic.Instance.ProjectData.SelectedNode);
             }
-            if (linkDlg.ShowDialog() == DialogResult.OK)
+            using (linkDlg)
             {
-                // Changed only when the link dialog returns OK.
-                textURL.Text = linkDlg.Link;
+                if (linkDlg.ShowDialog() == DialogResult.OK)
+                {
+                    // Changed only when the link dialog returns OK.
+                    textURL.Text = linkDlg.Link;
+                }
             }
         }
     }

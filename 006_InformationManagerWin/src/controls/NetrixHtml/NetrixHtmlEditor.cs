@@ -531,14 +531,16 @@ namespace InformationManagerWin.controls.NetrixHtml
 
 		public override void SetText(string s)
 		{
-			// Reset here and set back to true only in htmlEditor_ReadyStateComplete. GetText polls
-			// this flag so it does not read a half-loaded document.
+			// Reset here and set back to true in htmlEditor_ReadyStateComplete, or at once when no
+			// node is selected and nothing loads. GetText polls this flag so it does not read a
+			// half-loaded document.
 			this._documentReady = false;
 			_node = ProjectLogic.Instance.ProjectData.SelectedNode;
 
 			if (_node == null)
 			{
 				_document.Body = "";
+				this._documentReady = true;
 				return;
 			}
 
@@ -1335,12 +1337,13 @@ namespace InformationManagerWin.controls.NetrixHtml
             {
                 try
                 {
-                    if (_isLoaded) break;
 					webBrowserPreview.Source = new System.Uri(url);
 
                 }
                 catch (Exception)
                 {
+                    // One retry after 500 ms; a second failure ends the loop.
+                    if (_isLoaded) break;
                     _isLoaded = true;
                     System.Threading.Thread.Sleep(500);
                     continue;
