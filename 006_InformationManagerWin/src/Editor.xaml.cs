@@ -158,6 +158,10 @@ namespace InformationManagerWin
                 letter = AvalonEditor.Document.GetText(AvalonEditor.CaretOffset, 1);
             }
             string insertedletter = _editorLogic.GetClosingLetter(lastKey, letter);
+            // lastKey is cleared so that text changes not coming from typed input, such as drops,
+            // pastes or undo, never get a closing character. It is cleared before the insert
+            // below, whose own text change comes back here.
+            lastKey = null;
             if (!string.IsNullOrEmpty(insertedletter))
             {
                 AvalonEditor.Document.Insert(AvalonEditor.CaretOffset, insertedletter);
@@ -165,9 +169,6 @@ namespace InformationManagerWin
                 // and the inserted closing one.
                 AvalonEditor.CaretOffset--;
             }
-            // lastKey is cleared so that text changes not coming from typed input, such as drops,
-            // pastes or undo, never get a closing character.
-            lastKey = null;
         }
 
         void textEditor_TextArea_TextEntering(object sender, TextCompositionEventArgs e)
@@ -338,7 +339,16 @@ namespace InformationManagerWin
                         // closed right away and the file is not kept open.
                         bitmap.CacheOption = BitmapCacheOption.OnLoad;
                         bitmap.StreamSource = stream;
-                        bitmap.EndInit();
+                        try
+                        {
+                            bitmap.EndInit();
+                        }
+                        catch (Exception)
+                        {
+                            // A file that is no decodable image gets no tooltip.
+                            stream.Dispose();
+                            break;
+                        }
                         stream.Close();
                         stream.Dispose();
                         // BitmapSource.Width equals PixelWidth * 96 / DpiX. A 1000-pixel image at

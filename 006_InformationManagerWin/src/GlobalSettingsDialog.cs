@@ -386,15 +386,14 @@ namespace InformationManagerWin
             {
                 _logic.ProjectData.MetaSettings.DateExpires = DateTime.MinValue;
                 // A blank or whitespace-only field stores -1, the same "no seconds" marker the
-                // constructor reads back. Anything else goes through Int32.Parse, so the text must
-                // be a plain integer.
+                // constructor reads back. Text that is no plain integer stores -1 as well.
                 if(metatagControl.TextExpires.Trim() == "")
                 {
                     _logic.ProjectData.MetaSettings.SecondsExpires = -1;
                 }
                 else
                 {
-                    _logic.ProjectData.MetaSettings.SecondsExpires = Int32.Parse(metatagControl.TextExpires);
+                    _logic.ProjectData.MetaSettings.SecondsExpires = Int32.TryParse(metatagControl.TextExpires, out int seconds) ? seconds : -1;
                 }
             }
             // The combo index is cast straight to the enum, so the combo item order must match the

@@ -27,9 +27,11 @@ namespace InformationManagerWin
                 string tagOfSelectedNode = ProjectLogic.Instance.ProjectData.SelectedNode?.Id;
             }
             TreeViewLogic.ConfigureNodes(tree.Nodes, contextMenuTree);
-            // Assumes the tree already has a root node. An empty tree would throw here.
-            tree.Nodes[0].ImageIndex = 2;
-            tree.Nodes[0].SelectedImageIndex = 2;
+            if (tree.Nodes.Count > 0)
+            {
+                tree.Nodes[0].ImageIndex = 2;
+                tree.Nodes[0].SelectedImageIndex = 2;
+            }
             tree.EndUpdate();
         }
 

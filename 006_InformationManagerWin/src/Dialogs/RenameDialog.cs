@@ -22,6 +22,7 @@ namespace InformationManagerWin.Dialogs
         public RenameDialog()
         {
             InitializeComponent();
+            _fileList = new List<OldNewFilenames>();
         }
 
         /// <summary>
@@ -97,7 +98,8 @@ namespace InformationManagerWin.Dialogs
 
         private void RenameDialog_Shown(object sender, EventArgs e)
         {
-            // The parameterless constructor leaves the list null, and then no rows are shown.
+            // The parameterless constructor starts with an empty list; FileList may set it to null,
+            // and then no rows are shown.
             if (_fileList != null)
             {
                 foreach (OldNewFilenames fn in _fileList)

@@ -181,6 +181,8 @@ namespace InformationManagerWin.EditorDialogs
                 return;
             }
 
+            // Grid edits go into the model first; UpdateUI rebuilds the grid from it.
+            UpdateModel();
             _tableModel.DeleteRow(gridContent.CurrentCell.RowIndex);
             UpdateUI();
         }
@@ -192,6 +194,8 @@ namespace InformationManagerWin.EditorDialogs
                 return;
             }
 
+            // Grid edits go into the model first; UpdateUI rebuilds the grid from it.
+            UpdateModel();
             _tableModel.DeleteCol(gridContent.CurrentCell.ColumnIndex);
             UpdateUI();
         }

@@ -270,16 +270,15 @@ namespace InformationManagerWin.controls
                 {
                     n.NodeSettings.MetaSettings.DateExpires = DateTime.MinValue;
 
-                    // Blank or whitespace-only text stores -1. Any other text must parse as an
-                    // int, so "3600" stores 3600. Text like "1h" throws FormatException out of
-                    // this method after the fields above have already been written.
+                    // Blank or whitespace-only text stores -1. Other text that parses as an int
+                    // is stored, so "3600" stores 3600; text like "1h" stores -1 as well.
                     if(_metatagControl.TextExpires.Trim() == "")
                     {
                         n.NodeSettings.MetaSettings.SecondsExpires = -1;
                     }
                     else
                     {
-                        n.NodeSettings.MetaSettings.SecondsExpires = int.Parse(_metatagControl.TextExpires);
+                        n.NodeSettings.MetaSettings.SecondsExpires = int.TryParse(_metatagControl.TextExpires, out int seconds) ? seconds : -1;
                     }
                 }
 

@@ -127,6 +127,8 @@ namespace InformationManagerWin.controls
                 nextLetter = AvalonEditor.Document.GetText(AvalonEditor.CaretOffset, 1);
 
             string closingLetter = _editorLogic.GetClosingLetter(lastKey, nextLetter);
+            // Cleared before the insert, whose own text change comes back here.
+            lastKey = null;
 
             if(!String.IsNullOrEmpty(closingLetter))
             {
@@ -134,8 +136,6 @@ namespace InformationManagerWin.controls
                 // Moving back over the inserted closing letter leaves the caret between the pair.
                 AvalonEditor.CaretOffset--;
             }
-
-            lastKey = null;
         }
         #endregion Events
 

@@ -2,9 +2,11 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using InformationManager.Tests.Logic;
+using InformationManager.Tests.Win;
 using InformationManagerLogic;
 using InformationManagerLogic.Export.Macro;
 using InformationManagerLogic.Model;
+using InformationManagerLogic.Table;
 using InformationManagerWin.controls;
 using InformationManagerWin.EditorDialogs;
 using InformationManagerWin.Generator;
@@ -107,7 +109,34 @@ namespace InformationManager.Tests.Editor
                     Assert.True(other.Meta.ChmDirectory);
                     Assert.Equal("3600", other.Meta.TextExpires);
                 }
+
+                // Pasted text that is no number stores no seconds.
+                editor.Meta.TextExpires = "1h";
+                Assert.Equal(-1, page.NodeSettings.MetaSettings.SecondsExpires);
             }
+        }
+
+        [Fact]
+        public void TableDialogKeepsCellEditsWhenARowOrColumnIsDeleted()
+        {
+            UiDriver.Run(() =>
+            {
+                using (MarkdownTableDialog dlg = new MarkdownTableDialog())
+                {
+                    dlg.TableModel = new TableModel(3, 3);
+                    dlg.Show();
+                    DataGridView grid = UiDriver.Field<DataGridView>(dlg, "gridContent");
+                    UiDriver.Pump(() => grid.Rows.Count == 3);
+                    grid.Rows[2].Cells[2].Value = "kept";
+                    grid.CurrentCell = grid.Rows[0].Cells[0];
+                    UiDriver.Field<ToolStripMenuItem>(dlg, "deleteRowToolStripMenuItem").PerformClick();
+                    grid.Rows[1].Cells[1].Value = "also kept";
+                    grid.CurrentCell = grid.Rows[0].Cells[0];
+                    UiDriver.Field<ToolStripMenuItem>(dlg, "deleteColumnToolStripMenuItem").PerformClick();
+                    Assert.Equal("kept", dlg.TableModel.Model[1, 1]);
+                    Assert.Equal("also kept", dlg.TableModel.Model[1, 0]);
+                }
+            });
         }
 
         [Fact]

@@ -409,6 +409,11 @@ namespace InformationManager.Tests.Win
                     {
                         w.Data.UnRegister(counter);
                     }
+
+                    // The merge takes a tree that has no nodes yet as well.
+                    TreeView empty = new TreeView();
+                    new RefreshTreeView().Refresh(empty, w.Data.Root, null);
+                    Assert.Empty(empty.Nodes);
                 }
             });
         }
@@ -452,6 +457,12 @@ namespace InformationManager.Tests.Win
                     Assert.Contains(preview, n => n.StartsWith("pic_two_"));
                     Assert.Equal(preview.OrderBy(n => n), w.FileList());
                     Assert.False(File.Exists(w.Folder("A", "same.png")));
+
+                    // Built without files, the dialog takes a pattern all the same.
+                    using (RenameDialog empty = new RenameDialog())
+                    {
+                        UiDriver.Find<TextBox>(empty).Text = "[N]";
+                    }
                 }
             });
         }

@@ -879,6 +879,8 @@ namespace InformationManagerWin.controls.NetrixHtml
 
 		private void CboFont_TextChanged(object sender, EventArgs e)
 		{
+			// UpdateEditorToolbar's own sync of the combo to the caret font is no user choice.
+			if (_isUpdating) return;
 			// The "Standard" entry maps to an empty family, which clears the font. Focus returns
 			// to the editor so typing continues there.
 			if (this.cboFont.Text == "Standard")
