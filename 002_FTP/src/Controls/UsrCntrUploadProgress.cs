@@ -166,7 +166,8 @@ namespace FTP.Controls
 
         /// <summary>
         /// Runs on the worker thread and blocks until the upload thread has finished, polling every
-        /// 300 ms, so the worker stays busy for the whole upload.
+        /// 300 ms, so the worker stays busy for the whole upload; a pending cancel stops the
+        /// upload thread.
         /// </summary>
         private void runUpload()
         {
@@ -194,7 +195,12 @@ namespace FTP.Controls
                         _ftpAsyncClass.uploadFilesFromList(Path.GetDirectoryName(localFilePath) + "\\",
                             uploadFileList);
                         while (_ftpAsyncClass.UploadThread.IsAlive)
+                        {
+                            // A stop pressed before this upload thread existed only set the flag.
+                            if (worker.CancellationPending)
+                                _ftpAsyncClass.StopUploadThread();
                             Thread.Sleep(300);
+                        }
                     }
                     else if (Directory.Exists(localFilePath))
                     {
@@ -208,7 +214,12 @@ namespace FTP.Controls
                         // of the folder is uploaded.
                         _ftpAsyncClass.uploadDirectoryOnlyChangedFiles(localFilePath, ulong.MaxValue);
                         while (_ftpAsyncClass.UploadThread.IsAlive)
+                        {
+                            // A stop pressed before this upload thread existed only set the flag.
+                            if (worker.CancellationPending)
+                                _ftpAsyncClass.StopUploadThread();
                             Thread.Sleep(300);
+                        }
                     }
                     else
                     {
@@ -275,9 +286,15 @@ namespace FTP.Controls
 
         private void worker_ProgressChanged(object sender, ProgressChangedEventArgs e) // This method will interact with the UI
         {
-            // ErrorProgress objects come through this same channel, but only UploadProgress
-            // updates the display; error reports are dropped here.
-            if (e.UserState is UploadProgress)
+            // ErrorProgress objects come through this same channel; UploadProgress updates the
+            // display and an error report is shown in a message box, unless the user stopped the
+            // run, which aborts the upload thread with an error of its own.
+            if (e.UserState is ErrorProgress && !worker.CancellationPending)
+            {
+                MessageBox.Show(((ErrorProgress) e.UserState).ErrorMassege, FTPResources.FTPUpload_Error,
+                    MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            else if (e.UserState is UploadProgress)
             {
                 if (!wasSetToDefault)
                 {
@@ -338,9 +355,9 @@ namespace FTP.Controls
 
         public void StartStopUpload()
         {
-            // A second press while busy stops the run. CancelAsync only sets a flag that DoWork
-            // never reads, so the real stop comes from StopUploadThread ending the upload thread
-            // and with it the wait loop.
+            // A second press while busy stops the run: StopUploadThread ends a running upload
+            // thread, and the flag CancelAsync sets makes the worker's wait loop stop one that
+            // starts later.
             if (worker.IsBusy)
             {
                 if (_ftpAsyncClass != null)

@@ -282,6 +282,7 @@ namespace FTP.Logic
                 {
                     ftpPingRequest.Method = "LIST";
                     FtpWebResponse ftpResponse = (FtpWebResponse)ftpPingRequest.GetResponse();              
+                    ftpResponse.Close();
                     ftpPingRequest = null;
                 }
                 else
@@ -301,8 +302,9 @@ namespace FTP.Logic
         /// <summary>
         /// Read the Items from the remote folder.
         /// </summary>
+        /// <param name="isRetry">true on the one retry after an authentication failure</param>
         /// <returns>string array with the Item details</returns>
-        public string[] ReadDir()
+        public string[] ReadDir(bool isRetry = false)
         {
             try
             {
@@ -361,15 +363,14 @@ namespace FTP.Logic
             {
                 Console.WriteLine("Methode ReadDir: " + e.ToString());
                 // Only an AuthenticationException whose inner exception is a Win32Exception is
-                // retried, by calling ReadDir again with no limit on the number of attempts. The
-                // result of the retry is discarded and null is returned, but ListFTPItems is still
-                // filled.
+                // retried, once, by calling ReadDir again and returning its result; a second such
+                // failure is reported and rethrown like any other error.
                 if (e is System.Security.Authentication.AuthenticationException)
                 {
-                    if (e.InnerException is System.ComponentModel.Win32Exception)
+                    if (e.InnerException is System.ComponentModel.Win32Exception && !isRetry)
                     {
                         Console.WriteLine("Methode ReadDir: FTP Verbindung Athentification aufgetreten");
-                        ReadDir();
+                        return ReadDir(true);
                     }
                     else
                     {
@@ -398,7 +399,7 @@ namespace FTP.Logic
             try
             {
                 //Reguläre Ausdrucksregel für die kryptische Zeichenketten-Zerlegung vom FTP-Server
-                Regex regexp = new Regex(@"^((?<DIR>([dD]{1}))|)(?<ATTRIBS>(.*))\s(?<SIZE>([0-9]{1,}))\s(?<DATE>((?<MONTHDAY>((?<MONTH>(Jan|Feb|Mar|Apr|May|Jun|Jul|Aug|Sep|Oct|Nov|Dec))\s(?<DAY>([0-9\s]{2}))))\s(\s(?<YEAR>([0-9]{4}))|(?<TIME>([0-9]{2}\:[0-9]{2})))))\s(?<NAME>([A-Za-z0-9\u00C0-\u017F\u0026\,\-\._\s]{1,}))$");
+                Regex regexp = new Regex(@"^((?<DIR>([dD]{1}))|)(?<ATTRIBS>(.*))\s(?<SIZE>([0-9]{1,}))\s(?<DATE>((?<MONTHDAY>((?<MONTH>(Jan|Feb|Mar|Apr|May|Jun|Jul|Aug|Sep|Oct|Nov|Dec))\s(?<DAY>([0-9\s]{2}))))\s(\s(?<YEAR>([0-9]{4}))|(?<TIME>([0-9]{2}\:[0-9]{2})))))\s(?<NAME>([^<>:""/\\|?*]{1,}))$");
 
                 // Cleared before parsing, so the list only ever reflects the most recent listing
                 // of this instance's Dir.
@@ -534,8 +535,8 @@ namespace FTP.Logic
                 int Length = bufferSize;
                 Byte[] buffer = new Byte[Length];
                 // The first chunk is read before the try, so a failure on that read escapes to the
-                // outer catch and is rethrown, while later read errors are only logged and leave a
-                // partial file that is still recorded as downloaded.
+                // outer catch and is rethrown; a later read error removes the partial file and is
+                // rethrown as well.
                 int bytesRead = responseStream.Read(buffer, 0, Length);
                 try
                 {
@@ -548,6 +549,9 @@ namespace FTP.Logic
                 catch (Exception exc)
                 {
                     Console.WriteLine(exc.ToString());
+                    writeStream.Close();
+                    File.Delete(localFile);
+                    throw;
                 }
                 writeStream.Close();
                 responseStream.Close();
@@ -566,7 +570,8 @@ namespace FTP.Logic
         /// </summary>
         /// <param name="remoteFile">external file name</param>
         /// <param name="localFile">local file name</param>
-        public void uploadFile(string remoteFile, string localFile)
+        /// <param name="isRetry">true on the one retry after an authentication failure</param>
+        public void uploadFile(string remoteFile, string localFile, bool isRetry = false)
         {
             try
             {
@@ -578,7 +583,7 @@ namespace FTP.Logic
                 
                 ftpUploadRequest.Method = "STOR";
                 Stream strRemote = ftpUploadRequest.GetRequestStream();                
-                FileStream readStream = new FileStream(localFile, FileMode.Open);
+                FileStream readStream = new FileStream(localFile, FileMode.Open, FileAccess.Read);
 
                 long sourceFileSize = readStream.Length;
 
@@ -627,14 +632,14 @@ namespace FTP.Logic
             {
                 Console.WriteLine("Methode UploadFile: " + e.ToString());
                 // An authentication failure with an inner Win32Exception retries the whole upload
-                // with no limit on the number of attempts; other errors are reported through the
-                // event and not rethrown, so callers go on with the next file.
+                // once; other errors, and a second such failure, are reported through the event and
+                // not rethrown, so callers go on with the next file.
                 if (e is System.Security.Authentication.AuthenticationException)
                 {
-                    if (e.InnerException is System.ComponentModel.Win32Exception)
+                    if (e.InnerException is System.ComponentModel.Win32Exception && !isRetry)
                     {
                         Console.WriteLine("Methode UploadFile: FTP Verbindung Athentification aufgetreten");
-                        uploadFile(remoteFile, localFile);
+                        uploadFile(remoteFile, localFile, true);
                     }
                     else
                     {
@@ -860,9 +865,9 @@ namespace FTP.Logic
                             ftp.deleteFile(filename);
                             
                             listDeletedItems.AddRange(ftp.ListDeletedItems);
-                            // A folder is added once for each file deleted in it, so the same
-                            // folder can be checked several times below.
-                            listDirsToDelete.Add(directory);                            
+                            // A folder is added once, however many files were deleted in it.
+                            if (!listDirsToDelete.Contains(directory))
+                                listDirsToDelete.Add(directory);                            
                         }
                         else 
                         {
@@ -873,8 +878,7 @@ namespace FTP.Logic
                     // lösche leere Ordner
                     foreach (string dir in listDirsToDelete)
                     {
-                        // A folder left empty by the deletions is removed. If an earlier check
-                        // already removed it, ReadDir on it fails.
+                        // A folder left empty by the deletions is removed.
                         FTP ftp = new FTP(server, username, password, dir, _isSSLEncryption, _autoDelete);
                         ftp.ReadDir();
                         if (ftp.ListFTPItems.Count <= 0)

@@ -90,11 +90,11 @@ namespace FTP.Logic
 
                 uploadThread = new Thread(_ftp.uploadDirectoryOnlyChangedFiles);
                 uploadThread.Start();
-                // Waits until the new thread reports alive, so UploadThread is running when this
-                // returns.
+                // Waits until the new thread has started, so UploadThread is running or already done
+                // when this returns.
                 do
                 {
-                } while (!uploadThread.IsAlive) ;
+                } while (uploadThread.ThreadState == ThreadState.Unstarted) ;
             }
             catch (System.Exception e)
             {
@@ -137,7 +137,7 @@ namespace FTP.Logic
 
                     do
                     {
-                    } while (!uploadThread.IsAlive);
+                    } while (uploadThread.ThreadState == ThreadState.Unstarted);
                 }
 
             }
@@ -180,7 +180,7 @@ namespace FTP.Logic
 
                     do
                     {
-                    } while (!uploadThread.IsAlive);
+                    } while (uploadThread.ThreadState == ThreadState.Unstarted);
                 }
 
             }
@@ -205,7 +205,7 @@ namespace FTP.Logic
                 deleteThread.Start();
                 do
                 {
-                } while (!deleteThread.IsAlive) ;
+                } while (deleteThread.ThreadState == ThreadState.Unstarted) ;
             }
             catch (System.Exception e)
             {

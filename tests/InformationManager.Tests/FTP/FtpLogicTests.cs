@@ -81,6 +81,24 @@ namespace InformationManager.Tests.FtpTests
         }
 
         [Fact]
+        public void FolderUploadSendsAFileOpenForReadingAndKnowsRemoteNamesWithBrackets()
+        {
+            FTPSetting s = _server.Setting("names");
+            string local = _server.LocalFolder("a+[1].html", "x", Path.Combine("(b)", "c.html"), "y");
+            List<UploadProgress> reports = new List<UploadProgress>();
+            List<string> notUploaded = new List<string>();
+            using (new FileStream(Path.Combine(local, "a+[1].html"), FileMode.Open, FileAccess.Read, FileShare.Read))
+            {
+                UploadFolder(s, local, reports, notUploaded);
+            }
+            Assert.Equal("x", File.ReadAllText(_server.ServerFile("names", "a+[1].html")));
+
+            FTPAsyncClass second = UploadFolder(s, local, reports, notUploaded);
+            Assert.Empty(second.FTP.ListUploadedItems);
+            Assert.Equal(2, notUploaded.Count);
+        }
+
+        [Fact]
         public void CheckConnectionRefusesAWrongPasswordWithTheServersMessage()
         {
             FTPSetting s = _server.Setting("check");
@@ -103,6 +121,7 @@ namespace InformationManager.Tests.FtpTests
             FtpServer.WriteFile(remote, "style.css", "body{}");
             FtpServer.WriteFile(remote, "old.txt", "x");
             FtpServer.WriteFile(remote, Path.Combine("gone", "a.txt"), "y");
+            FtpServer.WriteFile(remote, Path.Combine("gone", "b.txt"), "z");
             FtpServer.WriteFile(remote, Path.Combine("sub", "page.html"), "<p>page</p>");
             string local = _server.LocalFolder("index.html", "<p>home, changed</p>", "style.css", "body{}",
                 Path.Combine("sub", "page.html"), "<p>page</p>", Path.Combine("sub", "new.html"), "<p>new</p>");
@@ -111,11 +130,13 @@ namespace InformationManager.Tests.FtpTests
 
             char sep = Path.DirectorySeparatorChar;
             Assert.Equal(new[] { sep + "index.html", sep + "sub" + sep + "new.html" }, sync.ListUploadFiles.OrderBy(f => f, StringComparer.Ordinal));
-            Assert.Equal(new[] { "/gone/a.txt", "/old.txt" }, sync.ListDeleteFiles.OrderBy(f => f, StringComparer.Ordinal));
+            Assert.Equal(new[] { "/gone/a.txt", "/gone/b.txt", "/old.txt" }, sync.ListDeleteFiles.OrderBy(f => f, StringComparer.Ordinal));
 
             // As the project upload does when Synchronize is set.
             FTPAsyncClass ftp = new FTPAsyncClass(s.Servername, s.Username, s.Password, s.Directories, s.SSLTLSEncryption,
                 sync.ListUploadFiles, sync.ListDeleteFiles, s.AutoDelete);
+            List<string> errors = new List<string>();
+            ftp.FTP.NotifyErrorMessage += e => errors.Add(e.ErrorMassege);
             ftp.uploadFilesFromList(local, sync.ListUploadFiles, sync.ListDeleteFiles);
             ftp.UploadThread.Join();
 
@@ -124,6 +145,7 @@ namespace InformationManager.Tests.FtpTests
             Assert.False(File.Exists(Path.Combine(remote, "old.txt")));
             Assert.False(Directory.Exists(Path.Combine(remote, "gone")));
             Assert.True(File.Exists(Path.Combine(remote, "style.css")));
+            Assert.Empty(errors);
         }
 
         [Fact]

@@ -18,16 +18,14 @@ namespace InformationManager.Tests.FtpTests
             _server = server;
         }
 
-        [Fact]
-        public void StartButtonUploadsTheFolder()
+        /// <summary>
+        /// Shows the control for the folder in a form on a thread of its own with a message loop,
+        /// so the control's worker reports back to it; true if the control asked to close.
+        /// </summary>
+        private static bool RunControl(FTPSetting s, string local, Action<UsrCntrUploadProgress> shown)
         {
-            FTPSetting s = _server.Setting("control");
-            string page = Path.Combine("sub", "page.html");
-            string local = _server.LocalFolder("index.html", "<p>home</p>", page, "<p>page</p>");
             bool closed = false;
             Exception error = null;
-
-            // A thread of its own with a message loop, so the control's worker reports back to it.
             Thread ui = new Thread(() =>
             {
                 try
@@ -40,7 +38,7 @@ namespace InformationManager.Tests.FtpTests
                         control.CloseAfterUpload = true;
                         control.ButtonCloseClicked += (o, e) => { closed = true; form.Close(); };
                         form.Controls.Add(control);
-                        form.Shown += (o, e) => ((Button)control.Controls["btnStartStopp"]).PerformClick();
+                        form.Shown += (o, e) => shown(control);
                         Application.Run(form);
                     }
                 }
@@ -55,9 +53,47 @@ namespace InformationManager.Tests.FtpTests
 
             Assert.True(ui.Join(60000), "the upload did not finish");
             Assert.Null(error);
-            Assert.True(closed);
+            return closed;
+        }
+
+        [Fact]
+        public void StartButtonUploadsTheFolder()
+        {
+            FTPSetting s = _server.Setting("control");
+            string page = Path.Combine("sub", "page.html");
+            string local = _server.LocalFolder("index.html", "<p>home</p>", page, "<p>page</p>");
+
+            Assert.True(RunControl(s, local, c => ((Button)c.Controls["btnStartStopp"]).PerformClick()));
             Assert.Equal("<p>home</p>", File.ReadAllText(_server.ServerFile("control", "index.html")));
             Assert.Equal("<p>page</p>", File.ReadAllText(_server.ServerFile("control", page)));
+        }
+
+        [Fact]
+        public void StopRightAfterStartUploadsNothing()
+        {
+            FTPSetting s = _server.Setting("control-stop");
+            string local = _server.LocalFolder("index.html", "<p>home</p>");
+
+            // The second press comes while the connection check still runs.
+            Assert.True(RunControl(s, local, c => { c.StartStopUpload(); c.StartStopUpload(); }));
+            Assert.False(File.Exists(_server.ServerFile("control-stop", "index.html")));
+        }
+
+        [Fact]
+        public void AFailedFileUploadIsShown()
+        {
+            FTPSetting s = _server.Setting("control-error");
+            // The server has a folder where the file should go.
+            Directory.CreateDirectory(_server.ServerFile("control-error", "index.html"));
+            string local = _server.LocalFolder("index.html", "<p>home</p>");
+            string shown = null;
+
+            Assert.True(RunControl(s, local, c =>
+            {
+                Win.UiDriver.WhenMessageBox("OK", (caption, text) => shown = text);
+                c.StartStopUpload();
+            }));
+            Assert.Contains("550", shown);
         }
     }
 }
