@@ -284,7 +284,7 @@ namespace InformationManagerLogic
             // NoIndex, Draft --> omit
             if (xmlStringBuilder != null && !node.NodeSettings.MetaSettings.RobotsNoIndex && !node.NodeSettings.IsDraft())
             {
-                string nodecompletePath = _projecturl + "/" + Export.ExportHelper.GetNodePath(node);
+                string nodecompletePath = System.Security.SecurityElement.Escape(_projecturl + "/" + Export.ExportHelper.GetNodePath(node));
                 xmlStringBuilder.Append("<url>\n");
                 // The page URL is the node path followed by index.html, so GetNodePath is expected
                 // to end with a slash.
@@ -298,7 +298,7 @@ namespace InformationManagerLogic
                         if (FileSystem.IsImage(nodeFile.Label))
                         {
                             xmlStringBuilder.Append("<image:image>\n");
-                            xmlStringBuilder.Append("<image:loc>" + nodecompletePath + nodeFile.Label + "</image:loc>\n");
+                            xmlStringBuilder.Append("<image:loc>" + nodecompletePath + System.Security.SecurityElement.Escape(nodeFile.Label) + "</image:loc>\n");
 
                             // evtl. Title + Caption
                             Regex regEx = new Regex("<[ ]*(?i)img.*(?i)src[ ]*=[ ]*\"" + Regex.Escape(nodeFile.Label) + "\".*\\/[ ]*>", RegexOptions.IgnoreCase);
@@ -328,14 +328,14 @@ namespace InformationManagerLogic
                                     indexStart = matchAlt.Value.IndexOf("\"") + 1;
                                     indexLast = matchAlt.Value.LastIndexOf("\"");
                                     string strAlt = matchAlt.Value.Substring(indexStart, indexLast - indexStart);
-                                    xmlStringBuilder.Append("<image:caption>" + strAlt + "</image:caption>\n");
+                                    xmlStringBuilder.Append("<image:caption>" + System.Security.SecurityElement.Escape(System.Net.WebUtility.HtmlDecode(strAlt)) + "</image:caption>\n");
                                 }
                                 if (matchTitle.Success)
                                 {
                                     indexStart = matchTitle.Value.IndexOf("\"") + 1;
                                     indexLast = matchTitle.Value.LastIndexOf("\"");
                                     string strTitle = matchTitle.Value.Substring(indexStart, indexLast - indexStart);
-                                    xmlStringBuilder.Append("<image:title>" + strTitle + "</image:title>\n");
+                                    xmlStringBuilder.Append("<image:title>" + System.Security.SecurityElement.Escape(System.Net.WebUtility.HtmlDecode(strTitle)) + "</image:title>\n");
                                 }
                                 Console.WriteLine("Regex matches");
                             }
@@ -353,7 +353,7 @@ namespace InformationManagerLogic
 
         protected override void BackgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            Target.Done(e.Result, LogicRes.Exporter_ExportSuccess);
+            Target.Done(e.Error ?? e.Result, e.Error == null ? LogicRes.Exporter_ExportSuccess : e.Error.Message);
         }
 
         protected override void BaseBackgroundTask_DoWork(object sender, DoWorkEventArgs e)

@@ -111,8 +111,9 @@ namespace InformationManagerLogic
                 ReportProgress(0, LogicRes.FTPUpload_MessagePart1 + " " + _ftpAsyncClass.FTP.ListDeletedItems.Count.ToString() + " " + LogicRes.FTPUpload_MessagePart3);
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                ReportProgress(0, new ErrorProgress(LogicRes.FTPUpload_Error + ex.Message));
             }
         }
 

@@ -105,9 +105,10 @@ namespace InformationManagerLogic
             }
             else
             {
-                string template = GetNode(_doc, "/xml/content/design", "");
-                // If the design node is missing, the empty string decodes to an empty template.
-                // Text that is not valid Base64 throws a FormatException.
+                // Only the design node's own text, not that of its child settings, is the template.
+                string template = GetNode(_doc, "/xml/content/design/text()", "");
+                // If the design node or its text is missing, the empty string decodes to an empty
+                // template. Text that is not valid Base64 throws a FormatException.
                 data.Design.Template = System.Text.Encoding.UTF8.GetString(Convert.FromBase64String(template));
             }
             fileName = Path.Combine(FileSystem.GetInternalPath(), "additional.css");

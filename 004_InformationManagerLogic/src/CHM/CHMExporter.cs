@@ -165,8 +165,7 @@ namespace InformationManagerLogic.CHM
 		/// </summary>
 		private void RunCompiler()
 		{
-			// Without a compiler at the configured path nothing is compiled, and no error is
-			// reported.
+			// Without a compiler at the configured path nothing is compiled, and the export fails.
 			if (File.Exists(AppSettings.HelpCompilerPath))
 			{
 				string filename = Path.Combine(_exportPath, PROJECT_FILE);
@@ -176,6 +175,10 @@ namespace InformationManagerLogic.CHM
 
 				// This name has to match the output name the project file sets.
 				_tempCHMFileName = Path.Combine(_exportPath, "help.chm");
+			}
+			else
+			{
+				throw new FileNotFoundException("The help compiler was not found: " + AppSettings.HelpCompilerPath, AppSettings.HelpCompilerPath);
 			}
 		}
 
@@ -231,7 +234,7 @@ namespace InformationManagerLogic.CHM
 
 		protected override void BackgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
-			Target.Done(e.Result, LogicRes.Exporter_ExportSuccess);
+			Target.Done(e.Error ?? e.Result, e.Error == null ? LogicRes.Exporter_ExportSuccess : e.Error.Message);
 		}
 
 		protected override void BaseBackgroundTask_DoWork(object sender, DoWorkEventArgs e)

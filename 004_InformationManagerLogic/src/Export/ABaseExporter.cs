@@ -89,7 +89,7 @@ namespace InformationManagerLogic.Export
         /// <param name="e"></param>
         protected override void BackgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            Target.Done(e.Result, LogicRes.Exporter_ExportSuccess);
+            Target.Done(e.Error ?? e.Result, e.Error == null ? LogicRes.Exporter_ExportSuccess : e.Error.Message);
         }
 
         /// <summary>

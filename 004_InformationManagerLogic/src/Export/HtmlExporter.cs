@@ -99,15 +99,15 @@ namespace InformationManagerLogic.Export
         }
 
         /// <summary>
-        /// Adds one url entry per page that is neither a draft nor marked no-index; labels and
-        /// captions are added without XML escaping.
+        /// Adds one url entry per page that is neither a draft nor marked no-index; paths, labels
+        /// and captions are XML escaped, captions and titles after decoding their HTML.
         /// </summary>
         protected override void AddSitemapElement(DirectoryNode node, List<FileNode> nodeFiles, string content) {
             if(xmlStringBuilder != null && !node.NodeSettings.MetaSettings.RobotsNoIndex && !node.NodeSettings.IsDraft())
             {                      
                 // GetNodePath ends with "/" for nodes below the root and is empty for the root, so
                 // loc becomes URL/a/b/index.html or URL/index.html.
-                string pagePath=_projecturl + "/" + ExportHelper.GetNodePath(node);
+                string pagePath=System.Security.SecurityElement.Escape(_projecturl + "/" + ExportHelper.GetNodePath(node));
                 xmlStringBuilder.Append("<url>\n");
                 xmlStringBuilder.Append("<loc>" + pagePath + "index.html</loc>\n");
 
@@ -118,7 +118,7 @@ namespace InformationManagerLogic.Export
                         if (FileSystem.IsImage(f.Label))
                         {
                             xmlStringBuilder.Append("<image:image>\n");
-                            xmlStringBuilder.Append("<image:loc>" + pagePath + f.Label +"</image:loc>\n");
+                            xmlStringBuilder.Append("<image:loc>" + pagePath + System.Security.SecurityElement.Escape(f.Label) +"</image:loc>\n");
 
                             // Finds a self-closing img tag whose src exactly matches the file
                             // label; only the first match is used, and an image not found in the
@@ -148,14 +148,14 @@ namespace InformationManagerLogic.Export
                                     int getStart = mAlt.Value.IndexOf("\"") + 1;
                                     int getEnd = mAlt.Value.LastIndexOf("\"");
                                     string sAlt = mAlt.Value.Substring(getStart, getEnd - getStart);
-                                    xmlStringBuilder.Append("<image:caption>" + sAlt + "</image:caption>\n");
+                                    xmlStringBuilder.Append("<image:caption>" + System.Security.SecurityElement.Escape(System.Net.WebUtility.HtmlDecode(sAlt)) + "</image:caption>\n");
                                 }
                                 if (mTitle.Success)
                                 {
                                     int getStart = mTitle.Value.IndexOf("\"") + 1;
                                     int getEnd = mTitle.Value.LastIndexOf("\"");
                                     string sTitle = mTitle.Value.Substring(getStart, getEnd - getStart);
-                                    xmlStringBuilder.Append("<image:title>" + sTitle + "</image:title>\n");
+                                    xmlStringBuilder.Append("<image:title>" + System.Security.SecurityElement.Escape(System.Net.WebUtility.HtmlDecode(sTitle)) + "</image:title>\n");
                                 }
 
                                 System.Console.WriteLine("Regex matches");

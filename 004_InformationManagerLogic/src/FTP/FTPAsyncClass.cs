@@ -126,7 +126,7 @@ namespace InformationManagerLogic.FTP
                 // lists and settings with this object.
                 uploadThread = new Thread(_ftp.uploadDirectoryOnlyChangedFiles);
                 uploadThread.Start();
-                while (!uploadThread.IsAlive) ;
+                while (!uploadThread.IsAlive && uploadThread.ThreadState == ThreadState.Unstarted) ;
             }
             catch (Exception exception)
             {
@@ -165,7 +165,7 @@ namespace InformationManagerLogic.FTP
                     FTPGlobalVar.UploadDone = 0;
                     uploadThread = new Thread(_ftp.UploadFilesFromList);
                     uploadThread.Start();
-                    while (!uploadThread.IsAlive) ;
+                    while (!uploadThread.IsAlive && uploadThread.ThreadState == ThreadState.Unstarted) ;
                 }
             }
             catch (Exception exception)
@@ -192,7 +192,7 @@ namespace InformationManagerLogic.FTP
                 _ftp.LocalDirPath = localDirPath;
                 deleteThread = new Thread(_ftp.deleteFilesThatLocallyDontExist);
                 deleteThread.Start();
-                while (!deleteThread.IsAlive) ;
+                while (!deleteThread.IsAlive && deleteThread.ThreadState == ThreadState.Unstarted) ;
             }
             catch (Exception exception)
             {

@@ -95,9 +95,8 @@ namespace InformationManagerLogic.FTP
         /// </summary>
         protected override void BaseBackgroundTask_DoWork(object sender, DoWorkEventArgs e)
         {
-            // All exceptions end here and are swallowed, so the completed handler always reports
-            // success text; errors reach the user only through the ErrorProgress reports sent
-            // before rethrowing.
+            // All exceptions end here and are reported as an ErrorProgress, so the user is told of
+            // a failed run although the completed handler always passes the success text.
             try
             {
                 //aufräumen
@@ -123,7 +122,7 @@ namespace InformationManagerLogic.FTP
             }
             catch (Exception ex)
             {
-
+                ReportProgress(0, new ErrorProgress(LogicRes.FTPUpload_Error + ex.Message));
             }
         }
 

@@ -58,7 +58,7 @@ namespace InformationManagerLogic.Images
         public Font TextFont
         {
             get { return _textFont; }
-            set { _textFont = value; }
+            set { _textFont = value; textSize = TextSize(_text, _textFont); }
         }
         
         public Color TextColor
@@ -195,8 +195,9 @@ namespace InformationManagerLogic.Images
         public Bitmap CursorBitmap()
         {
             // The margins of 25 and 10 pixels leave room for the frame, which starts at crossSize
-            // + 80 on the x axis and at text height + 8 on the y axis.
-            int imgWidth = (int)(textSize.Width + crossSize + fileSymbolFrameSize + 25);
+            // + 80 on the x axis and at text height + 8 on the y axis; a text wider than 80 pixels
+            // adds its extra width.
+            int imgWidth = (int)(System.Math.Max(textSize.Width, fileSymbolFrameSize) + crossSize + fileSymbolFrameSize + 25);
             int imgHeight = (int)(textSize.Height + crossSize + fileSymbolFrameSize + 10);
 
             _cursorBitmap = new Bitmap(imgWidth, imgHeight, System.Drawing.Imaging.PixelFormat.Format32bppPArgb);

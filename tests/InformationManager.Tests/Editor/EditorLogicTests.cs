@@ -1,9 +1,12 @@
 using System;
+using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using InformationManager.Tests.Logic;
 using InformationManagerLogic;
 using InformationManagerLogic.FileOperations;
+using InformationManagerLogic.Images;
 using InformationManagerLogic.Model;
 using InformationManagerLogic.Table;
 using InformationManagerLogic.UIGenerators;
@@ -128,6 +131,18 @@ namespace InformationManager.Tests.Editor
             Assert.True(FileSystem.IsVideo("clip.webm"));
             Assert.False(FileSystem.IsAudio("clip.mp4"));
             Assert.False(FileSystem.IsVideo("picture.png"));
+        }
+
+        [Fact]
+        public void CopyCursorHoldsItsPreviewFrameAndALargerFont()
+        {
+            CursorBuilderFileCopy cursor = new CursorBuilderFileCopy(2, new List<Image> { new Bitmap(20, 20) });
+            Bitmap bitmap = cursor.CursorBitmap();
+            // The frame ends inside the bitmap: its last column stays transparent.
+            Assert.All(Enumerable.Range(0, bitmap.Height), y => Assert.Equal(0, bitmap.GetPixel(bitmap.Width - 1, y).A));
+
+            cursor.TextFont = new Font(FontFamily.GenericSansSerif, 40);
+            Assert.True(cursor.CursorBitmap().Width > bitmap.Width);
         }
     }
 

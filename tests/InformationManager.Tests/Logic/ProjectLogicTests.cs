@@ -108,6 +108,11 @@ namespace InformationManager.Tests.Logic
                 Assert.Equal("# A1 page", File.ReadAllText(TreeHelper.GetFullPathForNode(page, "index.md")));
                 page.Load();
                 Assert.Equal("one;two", page.NodeSettings.MetaSettings.Keywords);
+
+                // Without its template file the project still loads, with an empty template.
+                File.Delete(p.Folder("_internal", "template.html"));
+                p.Logic.LoadProject(p.File);
+                Assert.Equal("", p.Data.Design.Template);
             }
         }
 

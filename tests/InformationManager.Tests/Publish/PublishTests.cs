@@ -5,6 +5,7 @@ using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
+using System.Xml.Linq;
 using FTP.Logic;
 using InformationManager.Tests.FtpTests;
 using InformationManager.Tests.Logic;
@@ -26,6 +27,7 @@ namespace InformationManager.Tests.Publish
     {
         private readonly List<object> _messages = new List<object>();
         public readonly ManualResetEventSlim Finished = new ManualResetEventSlim();
+        public string DoneMessage;
 
         // The upload threads may still report after the end.
         public object[] Messages { get { lock (_messages) return _messages.ToArray(); } }
@@ -37,6 +39,7 @@ namespace InformationManager.Tests.Publish
 
         public void Done(object resultObj, string message)
         {
+            DoneMessage = message;
             Finished.Set();
         }
 
@@ -58,7 +61,8 @@ namespace InformationManager.Tests.Publish
     {
         /// <summary>
         /// Home with a table of contents and the date, a chapter with the sibling navigation, a
-        /// page below it that includes a file of its folder and shows an image, and a draft page.
+        /// page below it that includes a file of its folder and shows an image, and a draft page
+        /// at the top and one below the chapter.
         /// </summary>
         private static void MakeSite(TempProject p)
         {
@@ -67,12 +71,14 @@ namespace InformationManager.Tests.Publish
             DirectoryNode chapter = p.AddPage(p.Data.Root, "Chapter One");
             DirectoryNode about = p.AddPage(chapter, "About Us");
             DirectoryNode draft = p.AddPage(p.Data.Root, "Secret");
+            DirectoryNode draftChild = p.AddPage(chapter, "Secret Notes");
             File.WriteAllText(p.Folder("Chapter One", "index.md"), "# Chapter One\n\n<!--navbar-->\n");
             File.WriteAllText(p.Folder("Chapter One", "About Us", "index.md"), "# About Us\n\n<!--include--snippet.txt--/include-->\n\n![A cat](cat.png \"Cat\")\n");
             File.WriteAllBytes(p.Folder("Chapter One", "About Us", "cat.png"), new byte[] { 0x89, 0x50, 0x4E, 0x47 });
             File.WriteAllText(p.Folder("Chapter One", "About Us", "snippet.txt"), "<p id=\"inc\">Included text</p>");
             File.WriteAllText(p.Folder("Secret", "index.md"), "# Secret\n");
             draft.NodeSettings.SetDraft(true);
+            draftChild.NodeSettings.SetDraft(true);
             p.Logic.RefreshProject(false);
         }
 
@@ -155,6 +161,30 @@ namespace InformationManager.Tests.Publish
         }
 
         [Fact]
+        public void SitemapEscapesNamesAndImageTexts()
+        {
+            using (TempProject p = new TempProject())
+            {
+                p.Logic.CreateInitialTemplate();
+                p.AddPage(p.Data.Root, "Q&A");
+                File.WriteAllText(p.Folder("Q&A", "index.md"), "<img src=\"a&b.png\" alt=\"Tom & Jerry\" title=\"&lt;Hi&gt;\" />\n");
+                File.WriteAllBytes(p.Folder("Q&A", "a&b.png"), new byte[] { 0x89, 0x50, 0x4E, 0x47 });
+                p.Data.GeneralSettings.UrlProject = "https://example.org/";
+                p.Data.GeneralSettings.Sitemap = true;
+                p.Data.GeneralSettings.ImageSitemap = true;
+                string export = Path.Combine(p.Root, "export");
+
+                TaskRecorder.Run(new HtmlExporter(true, true, p.Data, export));
+
+                XNamespace i = "http://www.google.com/schemas/sitemap-image/1.1";
+                XElement image = XDocument.Load(Path.Combine(export, "sitemap.xml")).Descendants(i + "image").Single();
+                Assert.Equal("https://example.org/Q&A/a&b.png", (string)image.Element(i + "loc"));
+                Assert.Equal("Tom & Jerry", (string)image.Element(i + "caption"));
+                Assert.Equal("<Hi>", (string)image.Element(i + "title"));
+            }
+        }
+
+        [Fact]
         public void UnregisteredExportsCarryTheTestVersionNoteOnTheFirstPageOnly()
         {
             using (TempProject p = new TempProject())
@@ -225,6 +255,12 @@ namespace InformationManager.Tests.Publish
                 Assert.DoesNotContain("/Secret/", content);
                 string project = File.ReadAllText(Path.Combine(Path.GetTempPath(), "im_chm_export", "chm_project.hhp"));
                 Assert.Contains("Default topic=Chapter_One/About_Us/index.html", project);
+
+                // Without the compiler the export ends with the error instead of the success text.
+                AppSettings.HelpCompilerPath = Path.Combine(p.Root, "hhc.exe");
+                string message = TaskRecorder.Run(new CHMExporter(true, true, p.Data, chm)).DoneMessage;
+                AppSettings.HelpCompilerPath = "/usr/bin/chmcmd";
+                Assert.Contains("hhc.exe", message);
             }
         }
 
@@ -287,6 +323,11 @@ namespace InformationManager.Tests.Publish
                 Assert.Contains("A new paragraph.", File.ReadAllText(changed));
                 string[] sent = before.Keys.Where(f => File.GetLastWriteTimeUtc(f) != before[f]).ToArray();
                 Assert.Equal(new[] { changed }, sent);
+
+                // A failed run, here a wrong password while synchronizing, is reported as an error.
+                p.Data.FTPSettings.Password = "wrong";
+                TaskRecorder third = TaskRecorder.Run(new FTPUpload(true, true, p.Data));
+                Assert.True(SpinWait.SpinUntil(() => third.Messages.Any(m => m is ErrorProgress), 10000));
             }
         }
     }

@@ -62,10 +62,13 @@ namespace InformationManagerLogic.Export.Macro
             sbTemp.Append("\t<a href=\"#\" class=\"dropdown-toggle\" data-toggle=\"dropdown\">" + currentNode.Label + "<b class=\"caret\"></b></a>" + System.Environment.NewLine);
             sbTemp.Append("\t\t<ul class=\"dropdown-menu\">" + System.Environment.NewLine);
 
-            // Children are not checked for draft status, so draft subfolders still appear in the
-            // drop-down.
+            // Draft children are left out of the drop-down, as they are not exported.
             foreach (DirectoryNode subNode in currentNode.Children)
             {
+                if (subNode.NodeSettings.IsDraft())
+                {
+                    continue;
+                }
 	       		// Links climb to the root from the selected page, then descend to the target.
 	       		string link = ExportHelper.GetLink(subNode, this._selectedNode);
                 sbTemp.Append("\t\t\t<li><a href=\"" + link + "\">" + subNode.Label + "</a></li>" + System.Environment.NewLine);
