@@ -75,6 +75,15 @@ namespace InformationManagerLogic {
         }
         
         /// <summary>
+        ///   Sucht eine lokalisierte Zeichenfolge, die The help compiler was not found:  ähnelt.
+        /// </summary>
+        internal static string CHMExporter_HelpCompilerNotFound {
+            get {
+                return ResourceManager.GetString("CHMExporter_HelpCompilerNotFound", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Sucht eine lokalisierte Zeichenfolge, die Lade Templates ähnelt.
         /// </summary>
         internal static string CHMExporter_LoadingTemplates {

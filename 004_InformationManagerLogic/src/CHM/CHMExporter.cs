@@ -178,7 +178,7 @@ namespace InformationManagerLogic.CHM
 			}
 			else
 			{
-				throw new FileNotFoundException("The help compiler was not found: " + AppSettings.HelpCompilerPath, AppSettings.HelpCompilerPath);
+				throw new FileNotFoundException(LogicRes.CHMExporter_HelpCompilerNotFound + AppSettings.HelpCompilerPath, AppSettings.HelpCompilerPath);
 			}
 		}
 
