@@ -582,8 +582,10 @@ namespace FTP.Logic
                 FtpWebRequest ftpUploadRequest = CreateFTPRequest("ftp://" + Server + "/" + Dir + "/" + remoteFile);
                 
                 ftpUploadRequest.Method = "STOR";
-                Stream strRemote = ftpUploadRequest.GetRequestStream();                
+                // The local file is opened first, so a file that can't be read leaves the server's
+                // copy as it is.
                 FileStream readStream = new FileStream(localFile, FileMode.Open, FileAccess.Read);
+                Stream strRemote = ftpUploadRequest.GetRequestStream();                
 
                 long sourceFileSize = readStream.Length;
 

@@ -96,6 +96,14 @@ namespace InformationManager.Tests.FtpTests
             FTPAsyncClass second = UploadFolder(s, local, reports, notUploaded);
             Assert.Empty(second.FTP.ListUploadedItems);
             Assert.Equal(2, notUploaded.Count);
+
+            // A changed file that another program holds locked is not sent; the server keeps its copy.
+            File.WriteAllText(Path.Combine(local, "a+[1].html"), "xyz");
+            using (new FileStream(Path.Combine(local, "a+[1].html"), FileMode.Open, FileAccess.Read, FileShare.None))
+            {
+                UploadFolder(s, local, reports, notUploaded);
+            }
+            Assert.Equal("x", File.ReadAllText(_server.ServerFile("names", "a+[1].html")));
         }
 
         [Fact]
