@@ -232,11 +232,6 @@ namespace InformationManagerLogic.CHM
 			_template = templateController.GetTemplate();
 		}
 
-		protected override void BackgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
-		{
-			Target.Done(e.Error ?? e.Result, e.Error == null ? LogicRes.Exporter_ExportSuccess : e.Error.Message);
-		}
-
 		protected override void BaseBackgroundTask_DoWork(object sender, DoWorkEventArgs e)
 		{
 			DoExport();
