@@ -4,6 +4,7 @@ using System.Threading;
 using System.Windows.Forms;
 using FTP.Controls;
 using FTP.Logic;
+using InformationManager.Tests.Win;
 using Xunit;
 
 namespace InformationManager.Tests.FtpTests
@@ -90,7 +91,7 @@ namespace InformationManager.Tests.FtpTests
 
             Assert.True(RunControl(s, local, c =>
             {
-                Win.UiDriver.WhenMessageBox("OK", (caption, text) => shown = text);
+                UiDriver.WhenMessageBox("OK", (caption, text) => shown = text);
                 c.StartStopUpload();
             }));
             Assert.Contains("550", shown);
