@@ -49,7 +49,7 @@ namespace LanleBex.Web.HtmlEditor {
             this.buttonUnorderedList = new System.Windows.Forms.ToolStripButton();
             this.buttonOrderedList = new System.Windows.Forms.ToolStripButton();
             this.toolStripSeparator5 = new System.Windows.Forms.ToolStripSeparator();
-            this.buttonCyberlink = new System.Windows.Forms.ToolStripButton();
+            this.buttonHyperlink = new System.Windows.Forms.ToolStripButton();
             this.toolStripSeparator6 = new System.Windows.Forms.ToolStripSeparator();
             this.buttonImage = new System.Windows.Forms.ToolStripButton();
             this.sepImage = new System.Windows.Forms.ToolStripSeparator();
@@ -84,7 +84,7 @@ namespace LanleBex.Web.HtmlEditor {
             this.buttonUnorderedList,
             this.buttonOrderedList,
             this.toolStripSeparator5,
-            this.buttonCyberlink,
+            this.buttonHyperlink,
             this.toolStripSeparator6,
             this.buttonImage,
             this.sepImage,
@@ -211,12 +211,12 @@ namespace LanleBex.Web.HtmlEditor {
             resources.ApplyResources(this.toolStripSeparator5, "toolStripSeparator5");
             this.toolStripSeparator5.Name = "toolStripSeparator5";
             // 
-            // buttonCyberlink
+            // buttonHyperlink
             // 
-            resources.ApplyResources(this.buttonCyberlink, "buttonCyberlink");
-            this.buttonCyberlink.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.buttonCyberlink.Name = "buttonCyberlink";
-            this.buttonCyberlink.Click += new System.EventHandler(this.buttonCyberlink_Click);
+            resources.ApplyResources(this.buttonHyperlink, "buttonHyperlink");
+            this.buttonHyperlink.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.buttonHyperlink.Name = "buttonHyperlink";
+            this.buttonHyperlink.Click += new System.EventHandler(this.buttonHyperlink_Click);
             // 
             // toolStripSeparator6
             // 
@@ -310,7 +310,7 @@ namespace LanleBex.Web.HtmlEditor {
         private System.Windows.Forms.ToolStripButton buttonUnorderedList;
         private System.Windows.Forms.ToolStripButton buttonOrderedList;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator5;
-        private System.Windows.Forms.ToolStripButton buttonCyberlink;
+        private System.Windows.Forms.ToolStripButton buttonHyperlink;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator6;
         private System.Windows.Forms.ToolStripButton buttonImage;
         private System.Windows.Forms.ToolStripSeparator sepImage;

@@ -134,7 +134,7 @@ namespace LanleBex.Web.HtmlEditor {
             this.webBrowser.Document.ExecCommand("InsertOrderedList", false, 0);
         }
 
-        private void buttonCyberlink_Click(object sender, EventArgs e) {
+        private void buttonHyperlink_Click(object sender, EventArgs e) {
             // showUI is true so MSHTML shows its own link dialog.
             this.webBrowser.Document.ExecCommand("CreateLink", true, 0);
         }
