@@ -34,8 +34,7 @@ namespace LanleBex.Web.HtmlEditor {
         }
 
         private void Init(string content) {
-            String _content = content;
-            this.webBrowser.Document.Body.InnerHtml = _content;
+            this.webBrowser.Document.Body.InnerHtml = content;
             // Design mode is set on the COM document object (bound at runtime) and makes the whole page
             // editable.
             this.GetDomDocument().designMode = "On";
