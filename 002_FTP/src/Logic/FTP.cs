@@ -116,7 +116,7 @@ namespace FTP.Logic
                     setpointValue = ulong.MaxValue;
                 else if (value == 0)
                     setpointValue = 0;
-                else if (value >= 0x3FFFFFFFFFFFFFUL)
+                else if (value >= ulong.MaxValue / 1024)
                     setpointValue = ulong.MaxValue;
                 else
                     setpointValue = value * 1024;
