@@ -382,8 +382,7 @@ namespace FTP.Controls
             StartStopUpload();
             if (ButtonCloseClicked != null)
             {
-                EventArgs c = new EventArgs();
-                ButtonCloseClicked(this, c);
+                ButtonCloseClicked(this, new EventArgs());
             }
         }
 
