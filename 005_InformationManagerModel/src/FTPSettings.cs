@@ -42,8 +42,7 @@ namespace InformationManagerModel
                 output[i] = (byte)(bData[i] ^ strKey[i % strKey.Length]);
             }
 
-            string base64 = Convert.ToBase64String(output);
-            return base64;
+            return Convert.ToBase64String(output);
         }
 
         private string Decrypt(string strIn, string strKey)
