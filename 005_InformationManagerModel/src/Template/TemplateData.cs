@@ -58,8 +58,7 @@ namespace InformationManagerModel.Template
         public void LoadTemplate(string path)
         {            
             TemplatePath = path;
-            string nameDir = Path.GetFileName(path);
-            Name = nameDir;
+            Name = Path.GetFileName(path);
 
             XmlDocument xml = new XmlDocument();
             xml.Load(Path.Combine(path, Consts.FILENAME_TEMPLATE_XML));
@@ -76,8 +75,7 @@ namespace InformationManagerModel.Template
                        
             //Navigationsleiste anzeigen
             var elementNav = xml.SelectSingleNode("/template/options/navbar");
-            string sValue = elementNav.InnerText;
-            NavBar = Convert.ToBoolean(sValue);            
+            NavBar = Convert.ToBoolean(elementNav.InnerText);            
 
             //HTML-Daten
             HtmlTemplate = File.ReadAllText(Path.Combine(path, Consts.FILENAME_TEMPLATE));
