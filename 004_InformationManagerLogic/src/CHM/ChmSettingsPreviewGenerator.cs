@@ -9,17 +9,17 @@ namespace InformationManagerLogic.CHM
 {
     public class ChmSettingsPreviewGenerator : IPreviewGenerator
     {
-        private string _templateName = "";
+        private string _themeName = "";
 
         public string ThemeName
         {
             get
             {
-                return _templateName;
+                return _themeName;
             }
             set
             {
-                _templateName = value;
+                _themeName = value;
             }
         }
 
@@ -35,32 +35,32 @@ namespace InformationManagerLogic.CHM
             // bootstrap.min.css inside them.
             ExportHelper.CopyBootstrapToFolder(tmpDir);
 
-            string file1 = "preview_" + AppSettings.Lang + ".html";
-            string file2 = "preview_bread_" + AppSettings.Lang + ".html";
+            string previewFile = "preview_" + AppSettings.Lang + ".html";
+            string breadcrumbFile = "preview_bread_" + AppSettings.Lang + ".html";
 
-            string content1 = TextFiles.OpenAppTextFile(@"res\chm\" + file1); ;
-            string content2 =
-                TextFiles.OpenAppTextFile(@"res\chm\" + file2);
+            string previewContent = TextFiles.OpenAppTextFile(@"res\chm\" + previewFile);
+            string breadcrumb =
+                TextFiles.OpenAppTextFile(@"res\chm\" + breadcrumbFile);
 
-            content = content.Replace("<!-- content -->", content1);
+            content = content.Replace("<!-- content -->", previewContent);
             // The sample breadcrumb takes the place of the breadcrumb macro's tag.
-            content = content.Replace("<!--breadcrumb-->", content2);
+            content = content.Replace("<!--breadcrumb-->", breadcrumb);
             // An empty root path keeps the resource links relative to the preview folder.
             content = content.Replace("<!-- ROOTPATH -->", "");
             content = content.Replace("<!--description-->", "");
             content = content.Replace("<!--author-->", "");
 
             // copy the bootstrap css
-            if (_templateName != "")
+            if (_themeName != "")
             {
                 string themePath = BootstrapThemeLogic.GetThemePath();
-                string file3 = Path.Combine(themePath, _templateName.ToLower() + ".min.css");
-                if (File.Exists(file3))
+                string themeFile = Path.Combine(themePath, _themeName.ToLower() + ".min.css");
+                if (File.Exists(themeFile))
                 {
                     string tmpFile = Path.Combine(tmpDir, "_support", "css");
 
                     tmpFile = Path.Combine(tmpFile, "bootstrap.min.css");
-                    File.Copy(file3, tmpFile, true);
+                    File.Copy(themeFile, tmpFile, true);
                 }
             }
 

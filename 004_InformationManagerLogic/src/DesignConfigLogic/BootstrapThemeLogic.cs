@@ -28,7 +28,7 @@ namespace InformationManagerLogic.DesignConfigLogic
 
         public List<string> GetThemeList()
         {
-            List<string> timeList = new List<string>();
+            List<string> themeList = new List<string>();
             string themePath = GetThemePath();
 
             // Every file except the minified ones is taken as a theme, and the name is
@@ -44,33 +44,33 @@ namespace InformationManagerLogic.DesignConfigLogic
                     if (tmpFileName == "Standard")
                     {
                         // allways first!
-                        timeList.Insert(0, tmpFileName);
+                        themeList.Insert(0, tmpFileName);
                     }
                     else
                     {
-                        timeList.Add(tmpFileName);
+                        themeList.Add(tmpFileName);
                     }
                 }
             }
 
-            return timeList;
+            return themeList;
         }
 
-        public static void CopyTheme(string templateName, string targetDir)
+        public static void CopyTheme(string themeName, string targetDir)
         {
-            if (templateName != "")
+            if (themeName != "")
             {
                 string themePath = GetThemePath();
                 // The lowercased name must match a minified stylesheet. If it is missing, nothing
                 // is copied.
-                string file = Path.Combine(themePath, templateName.ToLower() + ".min.css");
+                string file = Path.Combine(themePath, themeName.ToLower() + ".min.css");
                 if (File.Exists(file))
                 {
-                    string tmpDir = Path.Combine(targetDir, "_support", "css");
+                    string targetFile = Path.Combine(targetDir, "_support", "css");
 
-                    tmpDir = Path.Combine(tmpDir, "bootstrap.min.css");
+                    targetFile = Path.Combine(targetFile, "bootstrap.min.css");
                     // Overwrites the exported bootstrap.min.css with the chosen theme.
-                    File.Copy(file, tmpDir, true);
+                    File.Copy(file, targetFile, true);
                 }
             }
         }
