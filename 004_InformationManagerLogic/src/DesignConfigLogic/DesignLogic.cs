@@ -128,8 +128,8 @@ namespace InformationManagerLogic.DesignConfigLogic
             string res = SelectedTemplate.HtmlTemplate;
             // The template's tree navigation slot is swapped for the chosen navigation macro's
             // tag, which is expanded later at export.
-            string valEditor = _selectedNavMacro.GetTag();
-            res = res.Replace("<!--treenav-->", valEditor);
+            string navMacroTag = _selectedNavMacro.GetTag();
+            res = res.Replace("<!--treenav-->", navMacroTag);
 
             if (!SelectedTemplate.Breadcrump)
             {

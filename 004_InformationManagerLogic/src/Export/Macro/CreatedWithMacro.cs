@@ -18,20 +18,20 @@ namespace InformationManagerLogic.Export.Macro
 
         public override void DoProcess(ref StringBuilder input, DirectoryNode node)
         {
-            string tmpF = "";
+            string langSuffix = "";
             // Only the English language setting selects the "_en" image. Every other language uses
             // the default image.
             if (AppSettings.Lang == "en")
             {
-                tmpF = "_en";
+                langSuffix = "_en";
             }
 
-            string chieru = "<a href=\"https://vendor.example/software/help-editor/\" target =\"_blank\">";
-            chieru = chieru + "<img src=\"https://www.vendor.example/cwe" + tmpF +
+            string link = "<a href=\"https://vendor.example/software/help-editor/\" target =\"_blank\">";
+            link = link + "<img src=\"https://www.vendor.example/cwe" + langSuffix +
                 ".png\" alt=\"" + LogicRes.Macro_CWE + "\" title=\"" + LogicRes.Macro_CWE + "\"></a>";
             // Inserts an external link and image badge whose alt and title come from the localized
             // name.
-            input.Replace(GetTag(), chieru);
+            input.Replace(GetTag(), link);
         }
 
         public override string GetDescription()

@@ -17,10 +17,10 @@ namespace InformationManagerLogic.Export.Macro
 
             // Regex.Matches takes the tag as a pattern. The comment tags have no special regex
             // characters.
-            int cntEnd = Regex.Matches(input.ToString(), GetTag()).Count;
+            int cntStartTag = Regex.Matches(input.ToString(), GetTag()).Count;
             int cntEndTag = Regex.Matches(input.ToString(), GetTagEnd()).Count;
 
-            if (cntEnd == cntEndTag)
+            if (cntStartTag == cntEndTag)
             {
                 input.Replace(GetTag(), startTag);
                 input.Replace(GetTagEnd(), endTag);

@@ -19,8 +19,8 @@ namespace InformationManagerLogic.Export.Macro
         public override void DoProcess(ref StringBuilder input, DirectoryNode node)
         {
             // Only the local time of day is inserted, with no date, using a 24-hour clock.
-            string dateResult = string.Format("{0:HH:mm:ss}", DateTime.Now);
-            input.Replace(GetTag(), dateResult);
+            string time = string.Format("{0:HH:mm:ss}", DateTime.Now);
+            input.Replace(GetTag(), time);
         }
 
         public override string GetDescription()

@@ -15,7 +15,6 @@ namespace InformationManagerLogic.Export.Macro
             {
                 if (!child.NodeSettings.IsDraft())
                 {
-                    int level = TreeHelper.GetNodeDepth(node);
                     string part = "";
                     string link = ExportHelper.GetLink(child, node);
                     string tmpClasses = "tree";
