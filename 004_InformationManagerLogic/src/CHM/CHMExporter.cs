@@ -139,8 +139,8 @@ namespace InformationManagerLogic.CHM
 			_projectFileString = _projectFileString.Replace("<!--left-->", _exportData.WindowLeft.ToString());
 			_projectFileString = _projectFileString.Replace("<!--width-->", outputWidth.ToString());
 			_projectFileString = _projectFileString.Replace("<!--height-->", outputHeight.ToString());
-			string fullteksearch = _exportData.AddFullTextSearch ? "Yes" : "No";
-			_projectFileString = _projectFileString.Replace("<!--fulltextsearch-->", fullteksearch);
+			string fullTextSearch = _exportData.AddFullTextSearch ? "Yes" : "No";
+			_projectFileString = _projectFileString.Replace("<!--fulltextsearch-->", fullTextSearch);
 			// The tri-pane window always shows, syncs the contents to the open page and takes page
 			// titles; search is added only when full-text search is on.
 			int windowsOptions = CHMConstants.HHWIN_PROP_TRI_PANE | CHMConstants.HHWIN_PROP_AUTO_SYNC | CHMConstants.HHWIN_PROP_CHANGE_TITLE;

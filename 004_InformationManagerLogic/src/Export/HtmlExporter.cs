@@ -18,8 +18,7 @@ namespace InformationManagerLogic.Export
         private StringBuilder xmlStringBuilder;
         public HtmlExporter(bool reportProgress, bool supportsCancellation, ProjectData data, string path)  : base(reportProgress,  supportsCancellation,  data,  path)
         {
-            string fullPath = Path.GetFullPath(path);
-            _exportPath = fullPath;
+            _exportPath = Path.GetFullPath(path);
 
             if (GlobalFunctions.IsUrlValid(_project.GeneralSettings.UrlProject))
             {
@@ -126,8 +125,7 @@ namespace InformationManagerLogic.Export
                             string regex = "<[ ]*(?i)img.*(?i)src[ ]*=[ ]*\"" + Regex.Escape(f.Label) + "\".*\\/[ ]*>";
 
                             Regex reg = new Regex(regex, RegexOptions.IgnoreCase);
-                            string text=content;
-                            Match m = reg.Match(text);
+                            Match m = reg.Match(content);
                             if (m.Success)
                             {
                                 string imgMatch = m.Value;

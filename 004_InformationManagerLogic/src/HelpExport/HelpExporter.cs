@@ -33,8 +33,8 @@ namespace InformationManagerLogic.HelpExport
             source = Path.Combine(source, "HelpExplorer.exe");
 
             string dest = Path.Combine(targetPath, "HelpExplorer.exe");
-            string dest2 = Path.Combine(targetPath, "content");
-            dest2 = Path.Combine(dest2, "settings.ini");
+            string settingsFile = Path.Combine(targetPath, "content");
+            settingsFile = Path.Combine(settingsFile, "settings.ini");
 
             // An older viewer at the target is replaced; a copy failure, such as a missing viewer,
             // is ignored, and the settings file is still written.
@@ -47,7 +47,7 @@ namespace InformationManagerLogic.HelpExport
             }
             // The settings file goes into a content subfolder of the target, which must already
             // exist.
-            WriteSettingsFile(ProjectLogic.Instance.ProjectData.HelpExporterData, dest2);
+            WriteSettingsFile(ProjectLogic.Instance.ProjectData.HelpExporterData, settingsFile);
         }
 
         private string GetBool(bool b)
