@@ -14,7 +14,7 @@ namespace InformationManagerLogic.DesignConfigLogic
     /// </summary>
     public class PlaceholderLogic
     {
-        private List<PlaceholderData> _data = new List<PlaceholderData>();
+        private List<PlaceholderData> _defaultPlaceholders = new List<PlaceholderData>();
         private List<PlaceholderData> _placeHolders = new List<PlaceholderData>();
 
         public PlaceholderLogic()
@@ -48,7 +48,7 @@ namespace InformationManagerLogic.DesignConfigLogic
         /// </summary>
         private void AddMissingDefaultPlaceholders()
         {
-            foreach (var defaultValue in _data)
+            foreach (var defaultValue in _defaultPlaceholders)
             {
                 bool found = false;
 
@@ -71,7 +71,7 @@ namespace InformationManagerLogic.DesignConfigLogic
         {
             List<PlaceholderData> res = new List<PlaceholderData>();
             // check what placeholders are in the template
-            foreach (var placeholder in _data)
+            foreach (var placeholder in _defaultPlaceholders)
             {
                 // A placeholder counts as present when "<!--ID-->" appears in the template.
                 string tmpPlaceholder = "<!--" + placeholder.ID + "-->";
@@ -98,7 +98,7 @@ namespace InformationManagerLogic.DesignConfigLogic
 
         public bool IsDefaultPlaceHolder(PlaceholderData data)
         {
-            foreach (var tmpData in _data)
+            foreach (var tmpData in _defaultPlaceholders)
             {
                 if (tmpData.ID == data.ID)
                 {
@@ -110,7 +110,7 @@ namespace InformationManagerLogic.DesignConfigLogic
 
         public PlaceholderData[] GetAllPlaceHolders()
         {
-            return _data.ToArray();
+            return _defaultPlaceholders.ToArray();
         }
 
         /// <summary>
@@ -147,7 +147,7 @@ namespace InformationManagerLogic.DesignConfigLogic
                 placeholder.Description = translatedDesc.GetText(lang);
                 placeholder.Content = defaultValue.GetText(lang);
                 placeholder.Default = true;
-                _data.Add(placeholder);
+                _defaultPlaceholders.Add(placeholder);
             }
         }
     }
