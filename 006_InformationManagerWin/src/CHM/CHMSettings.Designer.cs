@@ -171,7 +171,7 @@ namespace InformationManagerWin.CHM
             this.filePathControl.Filter = "All Files (*.*)|*.*";
             this.filePathControl.Link = "http://go.microsoft.com/fwlink/?LinkId=14188";
             this.filePathControl.LinkLabelMessage = "Download HTML Help Workshop";
-            ((System.Windows.Forms.Control)this.filePathControl).Name = "filePathControl";
+            this.filePathControl.Name = "filePathControl";
             // 
             // groupBoxButtons
             // 
@@ -344,7 +344,7 @@ namespace InformationManagerWin.CHM
             // 
             resources.ApplyResources(this.htmlSourceEditor, "htmlSourceEditor");
             this.htmlSourceEditor.AutoPreview = false;
-            ((System.Windows.Forms.Control)this.htmlSourceEditor).Name = "htmlSourceEditor";
+            this.htmlSourceEditor.Name = "htmlSourceEditor";
             this.htmlSourceEditor.PreviewGenerator = defaultPreviewGenerator1;
             // 
             // statusStripCHM
