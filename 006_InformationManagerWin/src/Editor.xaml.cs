@@ -354,7 +354,7 @@ namespace InformationManagerWin
                         // BitmapSource.Width equals PixelWidth * 96 / DpiX. A 1000-pixel image at
                         // 300 dpi would measure only 320 units, so files above 120 dpi are brought
                         // to 96 dpi, where Width equals the pixel width.
-                        int dpi = (int) Math.Max(Convert.ToInt32(bitmap.DpiX), Convert.ToInt32(bitmap.DpiY));
+                        int dpi = Math.Max(Convert.ToInt32(bitmap.DpiX), Convert.ToInt32(bitmap.DpiY));
                         BitmapSource _sourceTemp = null;
                         if (dpi > 120)
                         {
