@@ -112,7 +112,7 @@ namespace InformationManagerWin
             this.MinimizeBox = false;
             this.Name = "OptimizeFileNameDialog";
             this.ShowInTaskbar = false;
-            this.Load += new System.EventHandler(this.RenameDialog_Load);
+            this.Load += new System.EventHandler(this.OptimizeFileNameDialog_Load);
             this.Shown += new System.EventHandler(this.OptimizeFileNameDialog_Shown);
             this.groupBoxOptimize.ResumeLayout(false);
             this.groupBoxOptimize.PerformLayout();

@@ -28,7 +28,7 @@ namespace InformationManagerWin
             }
         }
 
-        private void RenameDialog_Load(object sender, EventArgs e)
+        private void OptimizeFileNameDialog_Load(object sender, EventArgs e)
         {
             edtOldName.Text = _fileName;
             edtNewName.Text = StringUtils.RemoveAllSpecialChars(_fileName);
