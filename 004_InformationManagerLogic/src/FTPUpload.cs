@@ -74,15 +74,15 @@ namespace InformationManagerLogic
 
                 if (_ftpSettings.Synchronize)
                 {
-                    Sync sy = new Sync(_exportFolder, _ftpSettings);
-                    List<string> listDelete = sy.ListUploadFiles;
-                    List<string> deleteFiles = sy.ListDeleteFiles;
+                    Sync sync = new Sync(_exportFolder, _ftpSettings);
+                    List<string> uploadFiles = sync.ListUploadFiles;
+                    List<string> deleteFiles = sync.ListDeleteFiles;
 
-                    if (listDelete != null)
+                    if (uploadFiles != null)
                     {
-                        if (listDelete.Count > 0)
+                        if (uploadFiles.Count > 0)
                         {
-                            uploadSelectedFilesToFTPServer(listDelete, deleteFiles);
+                            uploadSelectedFilesToFTPServer(uploadFiles, deleteFiles);
                         }
                         else
                         {
