@@ -188,29 +188,29 @@ namespace InformationManagerLogic
 
                         // The offset in force at the page's date and time, daylight saving and
                         // half hours included, so a +05:30 zone gives "+05:30".
-                        TimeSpan utc_jetzt = TimeZoneInfo.Local.GetUtcOffset(_meta.Date.Date + _meta.Time.TimeOfDay);
-                        String tsMinutes = ":" + Math.Abs(utc_jetzt.Minutes).ToString("00");
+                        TimeSpan utcOffset = TimeZoneInfo.Local.GetUtcOffset(_meta.Date.Date + _meta.Time.TimeOfDay);
+                        String tsMinutes = ":" + Math.Abs(utcOffset.Minutes).ToString("00");
 
-                        if (utc_jetzt.Hours >= 0)
+                        if (utcOffset.Hours >= 0)
                         {
-                            if (utc_jetzt.Hours > 9)
+                            if (utcOffset.Hours > 9)
                             {
-                                ts = "+" + utc_jetzt.Hours.ToString() + tsMinutes;
+                                ts = "+" + utcOffset.Hours.ToString() + tsMinutes;
                             }
                             else
                             {
-                                  ts = "+0" + utc_jetzt.Hours.ToString() + tsMinutes;
+                                  ts = "+0" + utcOffset.Hours.ToString() + tsMinutes;
                             }
                         }
                         else
                         {
-                            if (utc_jetzt.Hours < -9)
+                            if (utcOffset.Hours < -9)
                             {
-                                ts = "-" + (-utc_jetzt.Hours).ToString() + tsMinutes; 
+                                ts = "-" + (-utcOffset.Hours).ToString() + tsMinutes; 
                             }
                             else
                             {
-                                ts = "-0" + (-utc_jetzt.Hours).ToString() + tsMinutes; 
+                                ts = "-0" + (-utcOffset.Hours).ToString() + tsMinutes; 
                             }
                         }
 
@@ -264,7 +264,7 @@ namespace InformationManagerLogic
 
             if (_meta.CacheControl != CacheControls.None)
             {
-                content = RemoveMetaHttpEqivTags(content, "cache-control");
+                content = RemoveMetaHttpEquivTags(content, "cache-control");
 
                 switch (_meta.CacheControl)
                 {
@@ -289,7 +289,7 @@ namespace InformationManagerLogic
 
             if (_meta.IsPragmaCacheControl)
             {
-                content = RemoveMetaHttpEqivTags(content, "pragma");
+                content = RemoveMetaHttpEquivTags(content, "pragma");
                 insert += "<meta http-equiv=\"pragma\" content=\"no-cache\">\n";
             }
 
@@ -297,13 +297,13 @@ namespace InformationManagerLogic
             // seconds are 0 or more; -1 turns it off.
             if (!_meta.IsDateExpires && _meta.SecondsExpires > -1)
             {
-                content = RemoveMetaHttpEqivTags(content, "expires");
+                content = RemoveMetaHttpEquivTags(content, "expires");
                 insert += "<meta http-equiv=\"expires\" content=\"" + _meta.SecondsExpires.ToString() + "\">\n";
             }
 
             if (_meta.IsDateExpires)
             {
-                content = RemoveMetaHttpEqivTags(content, "expires");
+                content = RemoveMetaHttpEquivTags(content, "expires");
                 String year;
                 String month;
                 String day;
@@ -375,7 +375,7 @@ namespace InformationManagerLogic
             return content;
         }
 
-        private String RemoveMetaHttpEqivTags(String content, String metahttpequiv)
+        private String RemoveMetaHttpEquivTags(String content, String metahttpequiv)
         {
             int from = content.IndexOf("<head>");
             int to = content.IndexOf("</head>");
@@ -393,10 +393,9 @@ namespace InformationManagerLogic
         private String InsertMacros(String content, bool preprocess)
         {
             StringBuilder word = new StringBuilder(content);
-            MacroProcessor _macroProcessor = new MacroProcessor();
-            _macroProcessor.Process(ref word, _node, preprocess);
-            content = word.ToString();
-            return content;
+            MacroProcessor macroProcessor = new MacroProcessor();
+            macroProcessor.Process(ref word, _node, preprocess);
+            return word.ToString();
         }
 
         /// <summary>
@@ -405,10 +404,10 @@ namespace InformationManagerLogic
         /// </summary>
         public static String InsertPlaceHolders(String s)
         {
-            foreach (PlaceholderData _placeHolder in ProjectLogic.Instance.ProjectData.Design.Placeholders)
+            foreach (PlaceholderData placeholder in ProjectLogic.Instance.ProjectData.Design.Placeholders)
             {
-                String label = "<!--" + _placeHolder.ID + "-->";
-                String val = _placeHolder.Content;
+                String label = "<!--" + placeholder.ID + "-->";
+                String val = placeholder.Content;
 
                 s = s.Replace(label, val);
             }
