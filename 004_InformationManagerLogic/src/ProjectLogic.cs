@@ -102,9 +102,9 @@ namespace InformationManagerLogic
             // it stay attached across loads.
             Init();
 
-            LoadProjectLogic _loader = new LoadProjectLogic();
+            LoadProjectLogic loader = new LoadProjectLogic();
 
-            _loader.Load(fileName, _projectData);
+            loader.Load(fileName, _projectData);
 
             String path = Path.GetDirectoryName(fileName);
 
@@ -133,17 +133,13 @@ namespace InformationManagerLogic
 
         public void RefreshProject(Boolean notify)
         {
-            FolderReader _folderReader = new FolderReader();
+            FolderReader folderReader = new FolderReader();
 
-            DirectoryNode filesysystemNode = _folderReader.DirSearch(_projectData.ProjectPath);
-
-            DirectoryNode filesysystemTree = filesysystemNode;
-
-            TreeSync sync = new TreeSync();
+            DirectoryNode filesystemTree = folderReader.DirSearch(_projectData.ProjectPath);
 
             // The stored tree is reconciled with a fresh scan of the folder, so saved node data
             // survives while the disk decides which nodes exist.
-            TreeSync.Syncronize(_projectData.Root, filesysystemTree);
+            TreeSync.Synchronize(_projectData.Root, filesystemTree);
 
             if (notify)
                 _projectData.NotifyObservers(new Notification(Notification.Type.RefeshProjectView, null));
@@ -177,9 +173,9 @@ namespace InformationManagerLogic
 
             _placeholderLogic = new PlaceholderLogic();
 
-            foreach (PlaceholderData _placeHolder in _placeholderLogic.GetAllPlaceHolders())
+            foreach (PlaceholderData placeholder in _placeholderLogic.GetAllPlaceHolders())
             {
-                _projectData.Design.Placeholders.Add(_placeHolder);
+                _projectData.Design.Placeholders.Add(placeholder);
             }
         }
 
@@ -226,9 +222,9 @@ namespace InformationManagerLogic
             if (fileName == "")
                 return;
 
-            SaveProjectLogic _saver = new SaveProjectLogic();
+            SaveProjectLogic saver = new SaveProjectLogic();
 
-            _saver.Save(fileName, _projectData);
+            saver.Save(fileName, _projectData);
 
             // The project file is written before the open page text, so a failure on the page
             // still leaves the project file saved.
@@ -292,9 +288,9 @@ namespace InformationManagerLogic
                 String sourcePath = TreeHelper.GetFullPathForNode(_projectData.SelectedNode);
                 List<FileNode> files = TreeHelper.GetFilesForNode(_projectData.SelectedNode, true);
 
-                foreach (FileNode _file in files)
+                foreach (FileNode file in files)
                 {
-                    String shortFilename = _file.Label;
+                    String shortFilename = file.Label;
 
                     String fileNameSource = Path.Combine(sourcePath, shortFilename);
                     String fileNameDest = Path.Combine(p, shortFilename);
@@ -311,9 +307,9 @@ namespace InformationManagerLogic
 
             // Same macro, Markdown and macro sequence as MarkdownGenerator.Export, but with the
             // preview template and no meta tags or root path.
-            StringBuilder word = new StringBuilder(content); ;
-            InformationManagerLogic.Export.Macro.MacroProcessor _macroProcessor = new InformationManagerLogic.Export.Macro.MacroProcessor();
-            _macroProcessor.Process(ref word, _projectData.SelectedNode, true);
+            StringBuilder word = new StringBuilder(content);
+            InformationManagerLogic.Export.Macro.MacroProcessor macroProcessor = new InformationManagerLogic.Export.Macro.MacroProcessor();
+            macroProcessor.Process(ref word, _projectData.SelectedNode, true);
             content = word.ToString();
 
 
@@ -326,7 +322,7 @@ namespace InformationManagerLogic
                 content = markdown.Transform(content);
 
             word = new StringBuilder(content);
-            _macroProcessor.Process(ref word, _projectData.SelectedNode, false);
+            macroProcessor.Process(ref word, _projectData.SelectedNode, false);
             content = word.ToString();
 
             content = MarkdownGenerator.InsertPlaceHolders(content);

@@ -17,7 +17,7 @@ namespace InformationManagerLogic
         /// <summary>
         /// Changes projectRoot in place; the root object itself stays.
         /// </summary>
-        public static void Syncronize(DirectoryNode projectRoot, DirectoryNode diskRoot)
+        public static void Synchronize(DirectoryNode projectRoot, DirectoryNode diskRoot)
         {
             projectRoot.Files = new List<FileNode>();
             foreach (FileNode file in diskRoot.Files)
@@ -41,7 +41,7 @@ namespace InformationManagerLogic
                 {
                     onDisk.Remove(child.Path);
                     child.Parent = projectRoot;
-                    Syncronize(child, diskChild);
+                    Synchronize(child, diskChild);
                     kept.Add(child);
                 }
             }
