@@ -106,8 +106,6 @@ namespace InformationManagerLogic
 
             loader.Load(fileName, _projectData);
 
-            String path = Path.GetDirectoryName(fileName);
-
             RefreshProject(false);
 
             _projectData.NotifyObservers(new Notification(Notification.Type.ProjectChanged, null));
@@ -182,8 +180,8 @@ namespace InformationManagerLogic
         public String GetFolderPath(String fileName)
         {
             String path = Path.GetDirectoryName(fileName);
-            String path2 = Path.GetFileNameWithoutExtension(fileName);
-            path = Path.Combine(path, path2);
+            String folderName = Path.GetFileNameWithoutExtension(fileName);
+            path = Path.Combine(path, folderName);
             return path;
         }
 
@@ -412,11 +410,11 @@ namespace InformationManagerLogic
 
         public void HandleOpenFile()
         {
-            String[] args2 = Environment.GetCommandLineArgs();
+            String[] args = Environment.GetCommandLineArgs();
 
-            if (args2.Length >= 2)
+            if (args.Length >= 2)
             {
-                String f = args2[1];
+                String f = args[1];
 
                 if (File.Exists(f))
                 {
@@ -583,8 +581,6 @@ namespace InformationManagerLogic
 
             if (parent != null)
             {
-                 int old = parent.Children.IndexOf(_projectData.SelectedNode);
-
                  // The index is applied after removal, so it counts positions without the moved
                  // node; it must be between 0 and the remaining count.
                  parent.Children.Remove(current);
