@@ -89,12 +89,9 @@ namespace InformationManagerLogic
 
         private void LoadDesign(ProjectData data)
         {
-            string templateName = GetNode(_doc, "/xml/content/design/TemplateName", "1");
-            data.Design.TemplateName = templateName;
-            bool breadcrump = GetNode("/xml/content/design/Breadcrump", true);
-            data.Design.BreadCrump = breadcrump;
-            bool menubar = GetNode("/xml/content/design/Menubar", false);
-            data.Design.Menubar = menubar;
+            data.Design.TemplateName = GetNode(_doc, "/xml/content/design/TemplateName", "1");
+            data.Design.BreadCrump = GetNode("/xml/content/design/Breadcrump", true);
+            data.Design.Menubar = GetNode("/xml/content/design/Menubar", false);
             //Read template text either from file or node
             string fileName = Path.Combine(FileSystem.GetInternalPath(), "template.html");
             // A template.html in the internal path takes priority over the template stored in the
@@ -233,16 +230,11 @@ namespace InformationManagerLogic
 
         private void LoadGeneralSettings(ProjectData data)
         {
-            string urlProject = GetNode(_doc, "/xml/content/generalsettings/projecturl", "");
-            data.GeneralSettings.UrlProject = urlProject;
-            bool autoExport = GetNode("/xml/content/generalsettings/autoexport", false);
-            data.GeneralSettings.AutoExport = autoExport;
-            bool optipmizeFileNames = GetNode("/xml/content/generalsettings/OptimizeFileNames", true);
-            data.GeneralSettings.OptimizeFileNames = optipmizeFileNames;
-            bool sitemap = GetNode("/xml/content/generalsettings/sitemap", false);
-            data.GeneralSettings.Sitemap = sitemap;
-            bool imagesitemap = GetNode("/xml/content/generalsettings/imagesitemap", false);
-            data.GeneralSettings.ImageSitemap = imagesitemap;
+            data.GeneralSettings.UrlProject = GetNode(_doc, "/xml/content/generalsettings/projecturl", "");
+            data.GeneralSettings.AutoExport = GetNode("/xml/content/generalsettings/autoexport", false);
+            data.GeneralSettings.OptimizeFileNames = GetNode("/xml/content/generalsettings/OptimizeFileNames", true);
+            data.GeneralSettings.Sitemap = GetNode("/xml/content/generalsettings/sitemap", false);
+            data.GeneralSettings.ImageSitemap = GetNode("/xml/content/generalsettings/imagesitemap", false);
             data.GeneralSettings.WebPImage = GetNode("/xml/content/generalsettings/webpimage", false);
             data.GeneralSettings.AddHtmlSearch = GetNode("/xml/content/generalsettings/addhtmlsearch", false);
             data.GeneralSettings.AutoSave = GetNode("/xml/content/generalsettings/autosave", false);
@@ -308,8 +300,7 @@ namespace InformationManagerLogic
                         // A caret value that is not an integer throws a FormatException. The
                         // fallback "0" is used only when the node is absent.
                         data.SelectedNodeCaret = Convert.ToInt32(caret);
-                        string exportPath = GetNode(_docUser, "/xml/content/ExportPath", "");
-                        data.ExportPath = exportPath;
+                        data.ExportPath = GetNode(_docUser, "/xml/content/ExportPath", "");
                     }
                 }
             }
