@@ -102,15 +102,15 @@ namespace InformationManagerLogic
         private void Save()
         {
             var doc = new XmlDocument();
-            XmlElement el = doc.CreateElement("xml");
-            XmlElement xml = doc.CreateElement("info");
-            doc.AppendChild(el);
-            el.AppendChild(xml);
+            XmlElement root = doc.CreateElement("xml");
+            XmlElement info = doc.CreateElement("info");
+            doc.AppendChild(root);
+            root.AppendChild(info);
             foreach (string s in _projects)
             {
-                XmlElement set = doc.CreateElement("project");
-                set.InnerText = s;
-                xml.AppendChild(set);
+                XmlElement project = doc.CreateElement("project");
+                project.InnerText = s;
+                info.AppendChild(project);
             }
             doc.Save(GetFileName());
         }
