@@ -7,15 +7,12 @@ namespace InformationManagerLogic
     {
         public static string DownloadFile(string url)
         {
-            string sourcecode = "";
             System.Net.WebClient c = new System.Net.WebClient();
             // Uses the current Windows account for both the server and the proxy.
             c.UseDefaultCredentials = true;
             c.Proxy.Credentials = CredentialCache.DefaultCredentials;
             c.Encoding = System.Text.Encoding.UTF8;
-            sourcecode = c.DownloadString(url);
-
-            return sourcecode;
+            return c.DownloadString(url);
         }
     }
 }

@@ -49,10 +49,9 @@ namespace InformationManagerLogic
 
         public static bool HasSpecialChars(string s)
         {
-            string sTemp = s;
             string s2 = RemoveAllSpecialChars(s);
             // True when cleanup would change the string, spaces included.
-            if (sTemp == s2)
+            if (s == s2)
             {
                 return false;
             }

@@ -132,9 +132,9 @@ namespace InformationManagerLogic.Model.Template
             displayName.LoadXml(name);
             this.DisplayName = displayName;
             XmlNode description = doc.SelectSingleNode("/template/description");
-            TranslatedText description1 = new TranslatedText();
-            description1.LoadXml(description);
-            this.Description = description1;
+            TranslatedText descriptionText = new TranslatedText();
+            descriptionText.LoadXml(description);
+            this.Description = descriptionText;
             // A missing navbar element throws NullReferenceException. Text other than "true" or
             // "false" makes Convert.ToBoolean throw FormatException.
             string navbar = doc.SelectSingleNode("/template/options/navbar").InnerText;
