@@ -311,7 +311,7 @@ namespace InformationManagerLogic
                 String monthname;
 
                 year = _meta.DateExpires.Year.ToString();
-                int temonth = _meta.DateExpires.Month;
+                int monthNumber = _meta.DateExpires.Month;
                 day = _meta.DateExpires.Day.ToString();
                 DayOfWeek weekday = _meta.DateExpires.DayOfWeek;
 
@@ -319,7 +319,7 @@ namespace InformationManagerLogic
                 // 0:0:0 GMT", since time parts are also not padded.
                 CultureInfo ci = new CultureInfo("en-US");
                 dayname = ci.DateTimeFormat.GetAbbreviatedDayName(weekday);
-                monthname = ci.DateTimeFormat.GetAbbreviatedMonthName(temonth);
+                monthname = ci.DateTimeFormat.GetAbbreviatedMonthName(monthNumber);
                 
                 if (_meta.IsTimeExpires)
                 {
@@ -343,10 +343,10 @@ namespace InformationManagerLogic
 
             // If the content has no "</head>", Insert throws and the catch drops all new tags,
             // leaving the removals in place.
-            int to2 = content.IndexOf("</head>");
+            int headEnd = content.IndexOf("</head>");
             try
             {
-                content = content.Insert(to2, insert);
+                content = content.Insert(headEnd, insert);
             }
             catch
             {
