@@ -616,7 +616,7 @@ namespace InformationManagerWin.controls
         {
             var path = _logic.GeneratePreview(editorInput.AvalonEditor.Document.Text,
                 InformationManagerLogic.Model.NodeSettings.EditorType.Markdown);
-            var isSuccessfull = false;
+            var retried = false;
             while (true)
             {
                 try
@@ -627,8 +627,8 @@ namespace InformationManagerWin.controls
                 catch (Exception)
                 {
                     // One retry after 500 ms; a second failure ends the loop.
-                    if(isSuccessfull) break;
-                    isSuccessfull = true;
+                    if(retried) break;
+                    retried = true;
                     System.Threading.Thread.Sleep(500);
                     continue;
                 }

@@ -1334,7 +1334,7 @@ namespace InformationManagerWin.controls.NetrixHtml
 
 			var url = _logic.GeneratePreview(_document.Body, NodeSettings.EditorType.OnlineEditor);
 
-            var _isLoaded = false;
+            var retried = false;
             while (true)
             {
                 try
@@ -1345,8 +1345,8 @@ namespace InformationManagerWin.controls.NetrixHtml
                 catch (Exception)
                 {
                     // One retry after 500 ms; a second failure ends the loop.
-                    if (_isLoaded) break;
-                    _isLoaded = true;
+                    if (retried) break;
+                    retried = true;
                     System.Threading.Thread.Sleep(500);
                     continue;
                 }
