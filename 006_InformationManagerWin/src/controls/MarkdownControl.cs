@@ -837,16 +837,16 @@ namespace InformationManagerWin.controls
             
             var selected = editorInput.AvalonEditor.SelectedText;
            
-            var cntSlctEd = 0;
+            var selectedCount = 0;
             // An empty selection reports 0 without calling the counter.
             if (selected != "")
             {
-                cntSlctEd = StringUtils.CountWords1(selected);
+                selectedCount = StringUtils.CountWords1(selected);
 
             }
-            var cntSum = StringUtils.CountWords1(editorInput.AvalonEditor.Document.Text);
-            ProjectLogic.Instance.ProjectData.SelectedWordCount = cntSlctEd;
-            ProjectLogic.Instance.ProjectData.WordCount = cntSum;
+            var totalCount = StringUtils.CountWords1(editorInput.AvalonEditor.Document.Text);
+            ProjectLogic.Instance.ProjectData.SelectedWordCount = selectedCount;
+            ProjectLogic.Instance.ProjectData.WordCount = totalCount;
             ProjectLogic.Instance.ProjectData.SelectedNodeCaret = editorInput.AvalonEditor.CaretOffset;
         }
 
