@@ -118,7 +118,7 @@ namespace InformationManagerWin.controls.NetrixHtml
 		private CheckBox checkBoxDraft;
 		private ToolStripButton buttonUndo;
 		private ToolStripButton buttonRedo;
-		private GuruComponents.Netrix.HtmlFormatting.IHtmlFormatterOptions fo = new HtmlFormatterOptions { PreserveWhitespace = true };
+		private GuruComponents.Netrix.HtmlFormatting.IHtmlFormatterOptions _formatterOptions = new HtmlFormatterOptions { PreserveWhitespace = true };
 		private HtmlCleaner _cleaner = new HtmlCleaner();
 		private IElement _currentElement;
 		/// <summary>
@@ -968,16 +968,16 @@ namespace InformationManagerWin.controls.NetrixHtml
 		}
 
 		/// <summary>
-		/// Mutates the shared fo on every call. The formatter output is always passed through
-		/// _cleaner.
+		/// Mutates the shared _formatterOptions on every call. The formatter output is always passed
+		/// through _cleaner.
 		/// </summary>
 		private string GetFormattedHtml()
 		{
-			this.fo.PreserveWhitespace = true;
-			this.fo.MakeXhtml = false;
-			this.fo.IndentSize = 5;
-			this.fo.MaxLineLength = 200;
-			var htmlFormated = htmlEditor.GetFormattedHtml(this.fo);
+			this._formatterOptions.PreserveWhitespace = true;
+			this._formatterOptions.MakeXhtml = false;
+			this._formatterOptions.IndentSize = 5;
+			this._formatterOptions.MaxLineLength = 200;
+			var htmlFormated = htmlEditor.GetFormattedHtml(this._formatterOptions);
 			htmlFormated = _cleaner.Clean(htmlFormated);
 			return htmlFormated;
 		}
