@@ -666,7 +666,7 @@ namespace InformationManagerWin.controls.NetrixHtml
 
 		public override void ResetTab()
 		{
-			this.tabControl.SelectedIndex = 0;
+			this.tabControl.SelectedIndex = TAB_EDITOR;
 		}
 
 		public override void UpdateNodeSelection()
