@@ -90,8 +90,8 @@ namespace InformationManagerWin.controls
                     InsertImageDialog insertImageDialog = new InsertImageDialog();
                     if (insertImageDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                     {
-                        string impageHTML = _editorLogic.GenerateImageHTML(insertImageDialog.FileName, insertImageDialog.AlternateText, insertImageDialog.Title, insertImageDialog.Caption);
-                        InsertText(impageHTML);
+                        string imageHTML = _editorLogic.GenerateImageHTML(insertImageDialog.FileName, insertImageDialog.AlternateText, insertImageDialog.Title, insertImageDialog.Caption);
+                        InsertText(imageHTML);
                         // Tells the shared project data's observers that the page view changed.
                         ProjectLogic.Instance.ProjectData.NotifyObservers(new Notification(Notification.Type.PageViewChanged, null));
                         // CanExecute false plus Handled stops the editor from also pasting the
