@@ -419,7 +419,7 @@ namespace InformationManagerWin.controls
         public event System.EventHandler FormatPhoneCheckedChanged;
         public event System.EventHandler FormatPhoneYESCheckedChanged;
         public event System.EventHandler FormatPhoneNOCheckedChanged;
-        public event System.EventHandler CacheControlSelctedIndexChanged;
+        public event System.EventHandler CacheControlSelectedIndexChanged;
         public event System.EventHandler PragmaCheckedChanged;
         public event System.EventHandler DateExpiresCheckedChanged;
         public event System.EventHandler TimeExpiresCheckedChanged;

@@ -509,7 +509,7 @@ namespace InformationManagerWin.controls
 
         private void cmbCacheControl_SelectedIndexChanged(object sender, System.EventArgs e)
         {
-            CacheControlSelctedIndexChanged?.Invoke(this, e);
+            CacheControlSelectedIndexChanged?.Invoke(this, e);
             MetatagControlChanged?.Invoke(this, e);
         }
 
