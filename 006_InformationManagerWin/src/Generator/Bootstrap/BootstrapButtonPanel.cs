@@ -46,8 +46,6 @@ namespace InformationManagerWin.Generator.Bootstrap
         
         private void buttonUrl_Click(object sender, EventArgs e)
         {
-            var selectedNode = InformationManagerLogic.ProjectLogic.Instance.ProjectData.SelectedNode;
-
             string clipboardURL = MainForm.GetURLFromClipboard();
             EditorDialogs.LinkDialog linkDlg;
             if (!string.IsNullOrEmpty(clipboardURL))

@@ -41,8 +41,6 @@ namespace InformationManagerWin.Generator.Bootstrap
 
         private void buttonUrl_Click(object sender, EventArgs e)
         {
-            var selectedNode = InformationManagerLogic.ProjectLogic.Instance.ProjectData.SelectedNode;
-
             string clipboardURL = MainForm.GetURLFromClipboard();
             EditorDialogs.LinkDialog linkDlg;
             // A URL on the clipboard is offered as the link dialog's preset.
