@@ -100,14 +100,12 @@ namespace InformationManagerWin.Generator
         private void backgroundWorkerPreview_DoWork(object sender, DoWorkEventArgs e)
         {
             _busy = true;
-            string html = GeneratorPreview.Generate(e.Argument as string);
-            e.Result = html;
+            e.Result = GeneratorPreview.Generate(e.Argument as string);
         }
 
         private void backgroundWorkerPreview_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {            
-            string html = e.Result as string;
-            webBrowser.Navigate(html);
+            webBrowser.Navigate(e.Result as string);
         }
 
         private void webBrowser_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)
