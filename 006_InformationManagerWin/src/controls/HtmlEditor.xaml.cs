@@ -186,7 +186,6 @@ namespace InformationManagerWin.controls
             if (e.KeyboardDevice.Modifiers == ModifierKeys.Control && e.Key == Key.Space)
             {
                 string letter1 = LetterBeforeCarret(1);
-                string letter2 = LetterBeforeCarret(2);
 
                 if (letter1 == "<")
                     ShowCompletionWindowForHTMLTags(false);

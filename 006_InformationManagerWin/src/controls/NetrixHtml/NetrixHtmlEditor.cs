@@ -719,8 +719,6 @@ namespace InformationManagerWin.controls.NetrixHtml
 
 		public override void InsertLink(FileNode n)
 		{
-			string selection = htmlEditor.SelectedText;
-			
 			if (FileSystem.IsImage(n.Label))
 			{
 				InsertImage(n.Label, "");
