@@ -125,11 +125,11 @@ namespace InformationManagerWin.controls
         /// </summary>
         private void RemoveBinding(RoutedCommand cmd)
         {
-            var hwb = editorInput.AvalonEditor.TextArea.CommandBindings;
-            foreach (CommandBinding b in hwb)
+            var bindings = editorInput.AvalonEditor.TextArea.CommandBindings;
+            foreach (CommandBinding b in bindings)
                 if (b.Command == cmd)
                 {
-                    hwb.Remove(b);
+                    bindings.Remove(b);
                     // Returning right after Remove drops only the first match and stops the
                     // foreach before it moves on over the changed collection.
                     return;
@@ -166,10 +166,10 @@ namespace InformationManagerWin.controls
             // WebView2 keeps its profile in a fixed folder under the temp path. CreationProperties
             // only take effect if set before the core is created, so they are assigned ahead of
             // EnsureCoreWebView2Async.
-            var uda = Path.Combine(Path.GetTempPath(), "DA-HelpCreator");
+            var userDataFolder = Path.Combine(Path.GetTempPath(), "DA-HelpCreator");
             webBrowserPreview.CreationProperties = new CoreWebView2CreationProperties
             {
-                UserDataFolder = uda
+                UserDataFolder = userDataFolder
             };
             await webBrowserPreview.EnsureCoreWebView2Async(null, null);
         }
