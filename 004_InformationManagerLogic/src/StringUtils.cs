@@ -6,12 +6,12 @@ namespace InformationManagerLogic
 {
     public class StringUtils
     {
-        public static int CountWords1(string s)
+        public static int CountWords(string s)
         {
             return Regex.Matches(s, @"[\S]+").Count;
         }
 
-        public static int CountWords2(string s)
+        public static int CountWordsByWordStart(string s)
         {
             int word_count = 0;
             // Counts whitespace followed by a letter, digit or punctuation, then adds one for the

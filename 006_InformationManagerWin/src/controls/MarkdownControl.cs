@@ -841,10 +841,10 @@ namespace InformationManagerWin.controls
             // An empty selection reports 0 without calling the counter.
             if (selected != "")
             {
-                selectedCount = StringUtils.CountWords1(selected);
+                selectedCount = StringUtils.CountWords(selected);
 
             }
-            var totalCount = StringUtils.CountWords1(editorInput.AvalonEditor.Document.Text);
+            var totalCount = StringUtils.CountWords(editorInput.AvalonEditor.Document.Text);
             ProjectLogic.Instance.ProjectData.SelectedWordCount = selectedCount;
             ProjectLogic.Instance.ProjectData.WordCount = totalCount;
             ProjectLogic.Instance.ProjectData.SelectedNodeCaret = editorInput.AvalonEditor.CaretOffset;

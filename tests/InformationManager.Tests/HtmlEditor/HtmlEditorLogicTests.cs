@@ -66,7 +66,7 @@ namespace InformationManager.Tests.HtmlEditor
             Assert.DoesNotContain("<", text);
             Assert.Contains("One two &amp; three", text);
             // Word count as the editor takes it: cells and blocks stay apart, inline tags join.
-            Assert.Equal(7, StringUtils.CountWords1(text));
+            Assert.Equal(7, StringUtils.CountWords(text));
         }
 
         [Fact]

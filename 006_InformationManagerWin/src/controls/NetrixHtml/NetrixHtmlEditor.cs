@@ -1558,7 +1558,7 @@ namespace InformationManagerWin.controls.NetrixHtml
 		{
 			_document.SetHTML(this.GetFormattedHtml());
 			var text = HtmlStripper.RemoveTags(_document.Body);
-			int count = StringUtils.CountWords1(text);
+			int count = StringUtils.CountWords(text);
 			ProjectLogic.Instance.ProjectData.SelectedWordCount = -1;
 			ProjectLogic.Instance.ProjectData.WordCount = count;
 		}
