@@ -314,16 +314,16 @@ namespace InformationManagerWin.Dialogs
             }
             else if (message is DeleteProgress)
             {
-                DeleteProgress uprgrs = (DeleteProgress)message;
+                DeleteProgress deleteProgress = (DeleteProgress)message;
 
-                this.lblUploadFile.Text = uprgrs.filename;
-                this.lblPercentFile.Text = uprgrs.FileProgress.ToString() + "%";
-                this.lblPercentTotal.Text = uprgrs.TotalProgress.ToString() + "%";
+                this.lblUploadFile.Text = deleteProgress.filename;
+                this.lblPercentFile.Text = deleteProgress.FileProgress.ToString() + "%";
+                this.lblPercentTotal.Text = deleteProgress.TotalProgress.ToString() + "%";
 
-                this.AddFormatedText(AppResources.FTPDialog_DeleteOnFTPServer + " " + uprgrs.filename + "\n", Color.Black, FontStyle.Regular);
+                this.AddFormatedText(AppResources.FTPDialog_DeleteOnFTPServer + " " + deleteProgress.filename + "\n", Color.Black, FontStyle.Regular);
 
-                this.progressBarFile.Value = uprgrs.FileProgress;
-                this.progressBarTotal.Value = uprgrs.TotalProgress;
+                this.progressBarFile.Value = deleteProgress.FileProgress;
+                this.progressBarTotal.Value = deleteProgress.TotalProgress;
             }
             else if (message is ErrorProgress)
             {
